@@ -1,0 +1,159 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using NorviVia.Common.ERechnung.Abstractions;
+using NorviVia.Common.ERechnung.Abstractions.Extensions;
+using NorviVia.Common.ERechnung.Abstractions.Schema;
+using s2industries.ZUGFeRD;
+using Microsoft.Extensions.Logging;
+
+namespace NorviVia.Common.ERechnung
+{
+    /// <summary>
+    /// Collects invoice-level and per-item allowances and charges into the descriptor and returns
+    /// their sums; both sums are always non-negative.
+    /// </summary>
+    public sealed class AllowanceAndChangeProcessor
+    {
+        private readonly CurrencyCodeDetector _currencyCodeDetector;
+        private readonly TaxInfoDetector _taxInfoDetector;
+        private readonly ILogger _logger;
+
+        public AllowanceAndChangeProcessor(CurrencyCodeDetector currencyCodeDetector, TaxInfoDetector taxInfoDetector, ERechnungConfig config, ILogger logger)
+        {
+            _currencyCodeDetector = currencyCodeDetector;
+            _taxInfoDetector = taxInfoDetector;
+            _logger = new StrictFoxProLogger(logger, config);
+        }
+
+        /// <summary>
+        /// Gibt die Nachlässe und Aufschläge als Tupel zurück. Zuerst die Summe der Nachlässe, danach die der Aufschläge.
+        /// </summary>
+        public (decimal discounts, decimal changes) GetAndAddAllowanceAndCharge(Invoice invoice, InvoiceDescriptor desc, IEnumerable<InvoiceItem> positions)
+        {
+            var totalDiscount = 0m;
+            var totalCharge = 0m;
+            var currencyCode = _currencyCodeDetector.GetCurrency(invoice);
+            var taxType = _taxInfoDetector.TaxType(invoice);
+            var taxCategory = _taxInfoDetector.TaxCategory(invoice);
+
+            // 2.1
+            var nachlass = invoice.zadm1;
+            // A non-zero amount needs a text; when the logger does not throw, the method stops
+            // with (0, 0) and anything already added to the descriptor stays there.
+            if (Math.Abs(nachlass) != default
+                && invoice.zatext1.IsNullOrEmpty())
+            {
+                _logger.LogError("Es muss ein Text für den ersten Nachlass erfasst werden.");
+                return (0,0);
+            }
+
+            // Negative amounts are allowances, positive amounts charges, and zero adds nothing;
+            // the descriptor always receives the absolute value, e.g. -50 becomes an allowance of
+            // 50.
+            switch (nachlass)
+            {
+                case var amount when amount < 0:
+                    totalDiscount += Math.Abs(amount);
+                    desc.AddTradeAllowanceCharge(true, invoice.zanetto1, currencyCode, Math.Abs(amount), invoice.zatext1, taxType, taxCategory, invoice.VatPercentage);
+                    break;
+                case var amount when amount > 0:
+                    totalCharge += Math.Abs(amount);
+                    desc.AddTradeAllowanceCharge(false, invoice.zanetto1, currencyCode, Math.Abs(amount), invoice.zatext1, taxType, taxCategory, invoice.VatPercentage);
+                    break;
+            }
+
+            // 2.2
+            var nachlass2 = invoice.zadm2;
+            if (Math.Abs(nachlass2) != default
+                && invoice.zatext2.IsNullOrEmpty())
+            {
+                _logger.LogError("Es muss ein Text für den zweiten Nachlass erfasst werden.");
+                return (0,0);
+            }
+
+            switch (nachlass2)
+            {
+                case var amount when amount < 0:
+                    totalDiscount += Math.Abs(amount);
+                    desc.AddTradeAllowanceCharge(true, invoice.zanetto2, currencyCode, Math.Abs(amount), invoice.zatext2, taxType, taxCategory, invoice.VatPercentage);
+                    break;
+                case var amount when amount > 0:
+                    totalCharge += Math.Abs(amount);
+                    desc.AddTradeAllowanceCharge(false, invoice.zanetto2, currencyCode, Math.Abs(amount), invoice.zatext2, taxType, taxCategory, invoice.VatPercentage);
+                    break;
+            }
+
+            // Sicherheitseinbehalt
+            var si = invoice.sinetto;
+            if (Math.Abs(si) != default
+                && invoice.sitext.IsNullOrEmpty())
+            {
+                _logger.LogError("Es muss ein Text für den ersten Sicherheitseinbehalt erfasst werden.");
+                return (0,0);
+            }
+
+            switch (si)
+            {
+                case var amount when amount < 0:
+                    totalDiscount += Math.Abs(amount);
+                    // The base amount here comes from nettoa1, not from a retention-specific
+                    // field.
+                    desc.AddTradeAllowanceCharge(true, invoice.nettoa1, currencyCode, Math.Abs(amount), invoice.sitext, taxType, taxCategory, invoice.VatPercentage);
+                    break;
+                case var amount when amount > 0:
+                    totalCharge += Math.Abs(amount);
+                    desc.AddTradeAllowanceCharge(false, invoice.nettoa1, currencyCode, Math.Abs(amount), invoice.sitext, taxType, taxCategory, invoice.VatPercentage);
+                    break;
+            }
+
+            // Discount items form groups: a header item whose TotalPrice is the base amount,
+            // followed by the items that carry the percentages.
+            var allowances = positions.Where(p=> p.IsDiscount).ToArray();
+            for (var index = 0; index < allowances.Length; index++)
+            {
+                var allowance = allowances[index];
+                // A header whose type is not "ZS" is only logged, so with IgnoreError set it is
+                // still used as a header.
+                if (allowance.ItemType.Trim() != "ZS")
+                {
+                    _logger.LogError("Die Nachlasspositionen können nicht verarbeitet werden " + allowance.ItemNo + " " + allowance.ktext);
+                }
+                var discountsBrutto = allowance.TotalPrice;
+
+                // Advancing index here consumes every remaining discount item, so only the first
+                // item is ever treated as a header and all the others are applied against its
+                // TotalPrice.
+                while (index + 1 < allowances.Length)
+                {
+                    var item = allowances[++index];
+
+                    // The sign of zuschlagp decides allowance or charge; zero counts as a charge
+                    // of 0.
+                    var isDiscount = item.zuschlagp < decimal.Zero;
+                    var positionNachlass = Math.Abs(item.zuschlagp);
+                    var nachlassText = item.ktext;
+
+                    if (nachlassText.IsNullOrEmpty())
+                    {
+                        _logger.LogError($"Es muss ein Text für den Positionsnachlass erfasst werden. (Posnr: {item.posnr})");
+                    }
+
+                    // Per-item entries pass VatTotalBookingValue where the invoice-level entries
+                    // pass VatPercentage.
+                    desc.AddTradeAllowanceCharge(isDiscount, discountsBrutto, currencyCode, positionNachlass, nachlassText, taxType, taxCategory, invoice.VatTotalBookingValue);
+                    if (isDiscount)
+                    {
+                        totalDiscount += positionNachlass;
+                    }
+                    else
+                    {
+                        totalCharge += positionNachlass;
+                    }
+                }
+            }
+
+            return (totalDiscount, totalCharge);
+        }
+    }
+}

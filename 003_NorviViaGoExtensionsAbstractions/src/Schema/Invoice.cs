@@ -1,0 +1,2234 @@
+namespace NorviVia.Go.Extensions.Abstractions.Schema {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public class Invoice {
+        private decimal _invoiceNoField;
+        private decimal _fiscalYearKeyField;
+        private decimal arnumField;
+        private decimal letztearField;
+        private decimal larjahrField;
+        private decimal larnumField;
+        private decimal druckbebuField;
+        private System.DateTime datumField;
+        private bool datumFieldSpecified;
+        private System.DateTime _documentDateField;
+        private bool belegdatumFieldSpecified;
+        private System.DateTime _serviceStartDateField;
+        private bool _serviceStartDateFieldSpecified;
+        private System.DateTime _serviceEndDateField;
+        private bool _serviceEndDateFieldSpecified;
+        private decimal azmodusField;
+        private bool vorversionField;
+        private string infoField;
+        private decimal gvhField;
+        private decimal gvhtypField;
+        private System.DateTime faellig1Field;
+        private bool faellig1FieldSpecified;
+        private System.DateTime faellig2Field;
+        private bool faellig2FieldSpecified;
+        private System.DateTime _dueDateField;
+        private bool faelligFieldSpecified;
+        private decimal ktrField;
+        private decimal uebertypField;
+        private string docslField;
+        private decimal docnrField;
+        private decimal udocnrField;
+        private decimal docjahrField;
+        private string aufslField;
+        private decimal aufnrField;
+        private decimal versionField;
+        private decimal angnrField;
+        private decimal angjahrField;
+        private decimal aubenrField;
+        private decimal aubejahrField;
+        private decimal liefnrField;
+        private decimal liefjahrField;
+        private string objektField;
+        private string objektlangField;
+        private string objektrtfField;
+        private decimal knrField;
+        private decimal _addressIdField;
+        private string ksuchnameField;
+        private string _addressSalutationField;
+        private string _addressNameField;
+        private string _addressLine1Field;
+        private string kaddr2Field;
+        private string _addressZipCodeField;
+        private string _addressCityField;
+        private string ktelefonField;
+        private string ktelefaxField;
+        private string kemailField;
+        private decimal nettoaField;
+        private decimal _vatPercentageField;
+        private decimal ustdmaField;
+        private decimal bruttoaField;
+        private decimal nettoa1Field;
+        private decimal ustdma1Field;
+        private decimal bruttoa1Field;
+        private decimal nettobField;
+        private decimal ustprozbField;
+        private decimal ustdmbField;
+        private decimal bruttobField;
+        private decimal nettocField;
+        private decimal ustdmcField;
+        private decimal bruttocField;
+        private decimal _netTotalBookingValueField;
+        private decimal _vatTotalBookingValueField;
+        private decimal _grossTotalBookingValueField;
+        private decimal aznettoField;
+        private decimal azustdmField;
+        private decimal azbruttoField;
+        private string _headerTextField;
+        private string kopfrtfField;
+        private string _footerTextField;
+        private string schlrtfField;
+        private string _paymentTermField;
+        private string zahlbedrtfField;
+        private string zbField;
+        private string zatext1Field;
+        private decimal zanetto1Field;
+        private decimal zaproz1Field;
+        private decimal zadm1Field;
+        private string zatext2Field;
+        private decimal zanetto2Field;
+        private decimal zaproz2Field;
+        private decimal zadm2Field;
+        private bool sischlussField;
+        private string sitextField;
+        private decimal siprozField;
+        private decimal sinettoField;
+        private decimal siustdmField;
+        private decimal sibruttoField;
+        private decimal tage1Field;
+        private decimal tage2Field;
+        private decimal tage3Field;
+        private decimal tageart1Field;
+        private decimal tageart2Field;
+        private decimal tageartField;
+        private decimal sk1Field;
+        private decimal sk2Field;
+        private string sabkfmtxField;
+        private string sabkfmField;
+        private string sabtectxField;
+        private string sabtecField;
+        private string sabtecawField;
+        private string dcurrencField;
+        private decimal dhkursField;
+        private decimal drkursField;
+        private string dsymbolField;
+        private string _currencyKeyPrintField;
+        private string currenc2Field;
+        private string symbol1Field;
+        private string symbol2Field;
+        private bool fest1Field;
+        private bool fest2Field;
+        private decimal hkurs1Field;
+        private decimal rkurs1Field;
+        private decimal hkurs2Field;
+        private decimal rkurs2Field;
+        private string gb1Field;
+        private decimal briefnrField;
+        private bool azf1Field;
+        private decimal azfsumField;
+        private bool azg1Field;
+        private decimal azgsumField;
+        private decimal aznbField;
+        private decimal azgtypField;
+        private string apauswahlField;
+        private string aptextField;
+        private string faxtextField;
+        private decimal lohnField;
+        private decimal lohnaufField;
+        private decimal lohnabField;
+        private decimal mieteField;
+        private decimal reiselohnField;
+        private decimal tarzuField;
+        private decimal fremdkField;
+        private decimal nuField;
+        private decimal gutField;
+        private decimal gutustField;
+        private decimal gutbrField;
+        private decimal lohn1Field;
+        private decimal lohnauf1Field;
+        private decimal lohnab1Field;
+        private decimal miete1Field;
+        private decimal reiselohn1Field;
+        private decimal tarzu1Field;
+        private decimal fremdk1Field;
+        private decimal nu1Field;
+        private decimal gut1Field;
+        private decimal gut1ustField;
+        private decimal gut1brField;
+        private bool pumbruchField;
+        private string kontoField;
+        private bool okField;
+        private System.DateTime verbuchtField;
+        private bool verbuchtFieldSpecified;
+        private string steuerschlField;
+        private bool alangtxtField;
+        private bool gaeb_importField;
+        private string gaeb_infoField;
+        private decimal pos_vorField;
+        private decimal pos_nachField;
+        private string pos_maskeField;
+        private decimal pos_schrittField;
+        private string pos_trennerField;
+        private string pos_fuellerField;
+        private bool pos_standardField;
+        private bool pos_standardFieldSpecified;
+        private decimal rech_faktorField;
+        private string klkzField;
+        private decimal banknrField;
+        private string bankrefnrField;
+        private System.DateTime freigabe_datField;
+        private bool freigabe_datFieldSpecified;
+        private string freigabe_usrField;
+        private int reabbnrField;
+        private bool reabbnrFieldSpecified;
+        private decimal sabkfmawField;
+        private int invoiceidField;
+        private string timestampField;
+        private string fremdbelegsnrField;
+        private System.DateTime fremdbelegsdatumField;
+        private bool fremdbelegsdatumFieldSpecified;
+        private string _invoiceInfoField;
+        private string bankplzField;
+        private string bankortField;
+        private string banknameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="rechnr")]
+        public decimal InvoiceNo {
+            get {
+                return this._invoiceNoField;
+            }
+            set {
+                this._invoiceNoField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="jahr")]
+        public decimal FiscalYearKey {
+            get {
+                return this._fiscalYearKeyField;
+            }
+            set {
+                this._fiscalYearKeyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="arnum")]
+        public decimal arnum {
+            get {
+                return this.arnumField;
+            }
+            set {
+                this.arnumField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="letztear")]
+        public decimal letztear {
+            get {
+                return this.letztearField;
+            }
+            set {
+                this.letztearField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="larjahr")]
+        public decimal larjahr {
+            get {
+                return this.larjahrField;
+            }
+            set {
+                this.larjahrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="larnum")]
+        public decimal larnum {
+            get {
+                return this.larnumField;
+            }
+            set {
+                this.larnumField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="druckbebu")]
+        public decimal druckbebu {
+            get {
+                return this.druckbebuField;
+            }
+            set {
+                this.druckbebuField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="datum")]
+        public string datumInternal {
+            get {
+                return this.datumField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            }
+            set {
+                this.datumFieldSpecified = System.DateTime.TryParse(value, out this.datumField);
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnore]
+        public System.DateTime datum {
+            get {
+                return this.datumField;
+            }
+            set {
+                this.datumField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnore]
+        public bool datumSpecified {
+            get {
+                return this.datumFieldSpecified;
+            }
+            set {
+                this.datumFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="belegdatum")]
+        public string belegdatumInternal {
+            get {
+                return this._documentDateField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            }
+            set {
+                this.belegdatumFieldSpecified = System.DateTime.TryParse(value, out this._documentDateField);
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnore]
+        public System.DateTime DocumentDate {
+            get {
+                return this._documentDateField;
+            }
+            set {
+                this._documentDateField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnore]
+        public bool belegdatumSpecified {
+            get {
+                return this.belegdatumFieldSpecified;
+            }
+            set {
+                this.belegdatumFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="begdatum")]
+        public string begdatumInternal {
+            get {
+                return this._serviceStartDateField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            }
+            set {
+                this._serviceStartDateFieldSpecified = System.DateTime.TryParse(value, out this._serviceStartDateField);
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnore]
+        public System.DateTime ServiceStartDate {
+            get {
+                return this._serviceStartDateField;
+            }
+            set {
+                this._serviceStartDateField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnore]
+        public bool ServiceStartDateSpecified {
+            get {
+                return this._serviceStartDateFieldSpecified;
+            }
+            set {
+                this._serviceStartDateFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="aufmdatum")]
+        public string aufmdatumInternal {
+            get {
+                return this._serviceEndDateField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            }
+            set {
+                this._serviceEndDateFieldSpecified = System.DateTime.TryParse(value, out this._serviceEndDateField);
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnore]
+        public System.DateTime ServiceEndDate {
+            get {
+                return this._serviceEndDateField;
+            }
+            set {
+                this._serviceEndDateField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnore]
+        public bool ServiceEndDateSpecified {
+            get {
+                return this._serviceEndDateFieldSpecified;
+            }
+            set {
+                this._serviceEndDateFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="azmodus")]
+        public decimal azmodus {
+            get {
+                return this.azmodusField;
+            }
+            set {
+                this.azmodusField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="vorversion")]
+        public bool vorversion {
+            get {
+                return this.vorversionField;
+            }
+            set {
+                this.vorversionField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="info")]
+        public string info {
+            get {
+                return this.infoField;
+            }
+            set {
+                this.infoField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="gvh")]
+        public decimal gvh {
+            get {
+                return this.gvhField;
+            }
+            set {
+                this.gvhField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="gvhtyp")]
+        public decimal gvhtyp {
+            get {
+                return this.gvhtypField;
+            }
+            set {
+                this.gvhtypField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="faellig1")]
+        public string faellig1Internal {
+            get {
+                return this.faellig1Field.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            }
+            set {
+                this.faellig1FieldSpecified = System.DateTime.TryParse(value, out this.faellig1Field);
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnore]
+        public System.DateTime faellig1 {
+            get {
+                return this.faellig1Field;
+            }
+            set {
+                this.faellig1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnore]
+        public bool faellig1Specified {
+            get {
+                return this.faellig1FieldSpecified;
+            }
+            set {
+                this.faellig1FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="faellig2")]
+        public string faellig2Internal {
+            get {
+                return this.faellig2Field.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            }
+            set {
+                this.faellig2FieldSpecified = System.DateTime.TryParse(value, out this.faellig2Field);
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnore]
+        public System.DateTime faellig2 {
+            get {
+                return this.faellig2Field;
+            }
+            set {
+                this.faellig2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnore]
+        public bool faellig2Specified {
+            get {
+                return this.faellig2FieldSpecified;
+            }
+            set {
+                this.faellig2FieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="faellig")]
+        public string faelligInternal {
+            get {
+                return this._dueDateField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            }
+            set {
+                this.faelligFieldSpecified = System.DateTime.TryParse(value, out this._dueDateField);
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnore]
+        public System.DateTime DueDate {
+            get {
+                return this._dueDateField;
+            }
+            set {
+                this._dueDateField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnore]
+        public bool faelligSpecified {
+            get {
+                return this.faelligFieldSpecified;
+            }
+            set {
+                this.faelligFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="ktr")]
+        public decimal ktr {
+            get {
+                return this.ktrField;
+            }
+            set {
+                this.ktrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="uebertyp")]
+        public decimal uebertyp {
+            get {
+                return this.uebertypField;
+            }
+            set {
+                this.uebertypField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="docsl")]
+        public string docsl {
+            get {
+                return this.docslField;
+            }
+            set {
+                this.docslField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="docnr")]
+        public decimal docnr {
+            get {
+                return this.docnrField;
+            }
+            set {
+                this.docnrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="udocnr")]
+        public decimal udocnr {
+            get {
+                return this.udocnrField;
+            }
+            set {
+                this.udocnrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="docjahr")]
+        public decimal docjahr {
+            get {
+                return this.docjahrField;
+            }
+            set {
+                this.docjahrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="aufsl")]
+        public string aufsl {
+            get {
+                return this.aufslField;
+            }
+            set {
+                this.aufslField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="aufnr")]
+        public decimal aufnr {
+            get {
+                return this.aufnrField;
+            }
+            set {
+                this.aufnrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="version")]
+        public decimal version {
+            get {
+                return this.versionField;
+            }
+            set {
+                this.versionField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="angnr")]
+        public decimal angnr {
+            get {
+                return this.angnrField;
+            }
+            set {
+                this.angnrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="angjahr")]
+        public decimal angjahr {
+            get {
+                return this.angjahrField;
+            }
+            set {
+                this.angjahrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="aubenr")]
+        public decimal aubenr {
+            get {
+                return this.aubenrField;
+            }
+            set {
+                this.aubenrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="aubejahr")]
+        public decimal aubejahr {
+            get {
+                return this.aubejahrField;
+            }
+            set {
+                this.aubejahrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="liefnr")]
+        public decimal liefnr {
+            get {
+                return this.liefnrField;
+            }
+            set {
+                this.liefnrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="liefjahr")]
+        public decimal liefjahr {
+            get {
+                return this.liefjahrField;
+            }
+            set {
+                this.liefjahrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="objekt")]
+        public string objekt {
+            get {
+                return this.objektField;
+            }
+            set {
+                this.objektField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="objektlang")]
+        public string objektlang {
+            get {
+                return this.objektlangField;
+            }
+            set {
+                this.objektlangField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="objektrtf")]
+        public string objektrtf {
+            get {
+                return this.objektrtfField;
+            }
+            set {
+                this.objektrtfField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="knr")]
+        public decimal knr {
+            get {
+                return this.knrField;
+            }
+            set {
+                this.knrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="knr1")]
+        public decimal AddressId {
+            get {
+                return this._addressIdField;
+            }
+            set {
+                this._addressIdField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="ksuchname")]
+        public string ksuchname {
+            get {
+                return this.ksuchnameField;
+            }
+            set {
+                this.ksuchnameField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="kanrede")]
+        public string AddressSalutation {
+            get {
+                return this._addressSalutationField;
+            }
+            set {
+                this._addressSalutationField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="kname")]
+        public string AddressName {
+            get {
+                return this._addressNameField;
+            }
+            set {
+                this._addressNameField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="kaddr1")]
+        public string AddressLine1 {
+            get {
+                return this._addressLine1Field;
+            }
+            set {
+                this._addressLine1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="kaddr2")]
+        public string kaddr2 {
+            get {
+                return this.kaddr2Field;
+            }
+            set {
+                this.kaddr2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="kplz")]
+        public string AddressZipCode {
+            get {
+                return this._addressZipCodeField;
+            }
+            set {
+                this._addressZipCodeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="kort")]
+        public string AddressCity {
+            get {
+                return this._addressCityField;
+            }
+            set {
+                this._addressCityField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="ktelefon")]
+        public string ktelefon {
+            get {
+                return this.ktelefonField;
+            }
+            set {
+                this.ktelefonField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="ktelefax")]
+        public string ktelefax {
+            get {
+                return this.ktelefaxField;
+            }
+            set {
+                this.ktelefaxField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="kemail")]
+        public string kemail {
+            get {
+                return this.kemailField;
+            }
+            set {
+                this.kemailField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="nettoa")]
+        public decimal nettoa {
+            get {
+                return this.nettoaField;
+            }
+            set {
+                this.nettoaField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="ustproza")]
+        public decimal VatPercentage {
+            get {
+                return this._vatPercentageField;
+            }
+            set {
+                this._vatPercentageField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="ustdma")]
+        public decimal ustdma {
+            get {
+                return this.ustdmaField;
+            }
+            set {
+                this.ustdmaField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="bruttoa")]
+        public decimal bruttoa {
+            get {
+                return this.bruttoaField;
+            }
+            set {
+                this.bruttoaField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="nettoa1")]
+        public decimal nettoa1 {
+            get {
+                return this.nettoa1Field;
+            }
+            set {
+                this.nettoa1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="ustdma1")]
+        public decimal ustdma1 {
+            get {
+                return this.ustdma1Field;
+            }
+            set {
+                this.ustdma1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="bruttoa1")]
+        public decimal bruttoa1 {
+            get {
+                return this.bruttoa1Field;
+            }
+            set {
+                this.bruttoa1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="nettob")]
+        public decimal nettob {
+            get {
+                return this.nettobField;
+            }
+            set {
+                this.nettobField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="ustprozb")]
+        public decimal ustprozb {
+            get {
+                return this.ustprozbField;
+            }
+            set {
+                this.ustprozbField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="ustdmb")]
+        public decimal ustdmb {
+            get {
+                return this.ustdmbField;
+            }
+            set {
+                this.ustdmbField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="bruttob")]
+        public decimal bruttob {
+            get {
+                return this.bruttobField;
+            }
+            set {
+                this.bruttobField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="nettoc")]
+        public decimal nettoc {
+            get {
+                return this.nettocField;
+            }
+            set {
+                this.nettocField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="ustdmc")]
+        public decimal ustdmc {
+            get {
+                return this.ustdmcField;
+            }
+            set {
+                this.ustdmcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="bruttoc")]
+        public decimal bruttoc {
+            get {
+                return this.bruttocField;
+            }
+            set {
+                this.bruttocField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="netto")]
+        public decimal NetTotalBookingValue {
+            get {
+                return this._netTotalBookingValueField;
+            }
+            set {
+                this._netTotalBookingValueField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="ustdm")]
+        public decimal VatTotalBookingValue {
+            get {
+                return this._vatTotalBookingValueField;
+            }
+            set {
+                this._vatTotalBookingValueField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="brutto")]
+        public decimal GrossTotalBookingValue {
+            get {
+                return this._grossTotalBookingValueField;
+            }
+            set {
+                this._grossTotalBookingValueField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="aznetto")]
+        public decimal aznetto {
+            get {
+                return this.aznettoField;
+            }
+            set {
+                this.aznettoField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="azustdm")]
+        public decimal azustdm {
+            get {
+                return this.azustdmField;
+            }
+            set {
+                this.azustdmField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="azbrutto")]
+        public decimal azbrutto {
+            get {
+                return this.azbruttoField;
+            }
+            set {
+                this.azbruttoField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="kopftxt")]
+        public string HeaderText {
+            get {
+                return this._headerTextField;
+            }
+            set {
+                this._headerTextField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="kopfrtf")]
+        public string kopfrtf {
+            get {
+                return this.kopfrtfField;
+            }
+            set {
+                this.kopfrtfField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="schltxt")]
+        public string FooterText {
+            get {
+                return this._footerTextField;
+            }
+            set {
+                this._footerTextField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="schlrtf")]
+        public string schlrtf {
+            get {
+                return this.schlrtfField;
+            }
+            set {
+                this.schlrtfField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="zahlbed")]
+        public string PaymentTerm {
+            get {
+                return this._paymentTermField;
+            }
+            set {
+                this._paymentTermField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="zahlbedrtf")]
+        public string zahlbedrtf {
+            get {
+                return this.zahlbedrtfField;
+            }
+            set {
+                this.zahlbedrtfField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="zb")]
+        public string zb {
+            get {
+                return this.zbField;
+            }
+            set {
+                this.zbField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="zatext1")]
+        public string zatext1 {
+            get {
+                return this.zatext1Field;
+            }
+            set {
+                this.zatext1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="zanetto1")]
+        public decimal zanetto1 {
+            get {
+                return this.zanetto1Field;
+            }
+            set {
+                this.zanetto1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="zaproz1")]
+        public decimal zaproz1 {
+            get {
+                return this.zaproz1Field;
+            }
+            set {
+                this.zaproz1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="zadm1")]
+        public decimal zadm1 {
+            get {
+                return this.zadm1Field;
+            }
+            set {
+                this.zadm1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="zatext2")]
+        public string zatext2 {
+            get {
+                return this.zatext2Field;
+            }
+            set {
+                this.zatext2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="zanetto2")]
+        public decimal zanetto2 {
+            get {
+                return this.zanetto2Field;
+            }
+            set {
+                this.zanetto2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="zaproz2")]
+        public decimal zaproz2 {
+            get {
+                return this.zaproz2Field;
+            }
+            set {
+                this.zaproz2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="zadm2")]
+        public decimal zadm2 {
+            get {
+                return this.zadm2Field;
+            }
+            set {
+                this.zadm2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="sischluss")]
+        public bool sischluss {
+            get {
+                return this.sischlussField;
+            }
+            set {
+                this.sischlussField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="sitext")]
+        public string sitext {
+            get {
+                return this.sitextField;
+            }
+            set {
+                this.sitextField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="siproz")]
+        public decimal siproz {
+            get {
+                return this.siprozField;
+            }
+            set {
+                this.siprozField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="sinetto")]
+        public decimal sinetto {
+            get {
+                return this.sinettoField;
+            }
+            set {
+                this.sinettoField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="siustdm")]
+        public decimal siustdm {
+            get {
+                return this.siustdmField;
+            }
+            set {
+                this.siustdmField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="sibrutto")]
+        public decimal sibrutto {
+            get {
+                return this.sibruttoField;
+            }
+            set {
+                this.sibruttoField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="tage1")]
+        public decimal tage1 {
+            get {
+                return this.tage1Field;
+            }
+            set {
+                this.tage1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="tage2")]
+        public decimal tage2 {
+            get {
+                return this.tage2Field;
+            }
+            set {
+                this.tage2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="tage3")]
+        public decimal tage3 {
+            get {
+                return this.tage3Field;
+            }
+            set {
+                this.tage3Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="tageart1")]
+        public decimal tageart1 {
+            get {
+                return this.tageart1Field;
+            }
+            set {
+                this.tageart1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="tageart2")]
+        public decimal tageart2 {
+            get {
+                return this.tageart2Field;
+            }
+            set {
+                this.tageart2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="tageart")]
+        public decimal tageart {
+            get {
+                return this.tageartField;
+            }
+            set {
+                this.tageartField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="sk1")]
+        public decimal sk1 {
+            get {
+                return this.sk1Field;
+            }
+            set {
+                this.sk1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="sk2")]
+        public decimal sk2 {
+            get {
+                return this.sk2Field;
+            }
+            set {
+                this.sk2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="sabkfmtx")]
+        public string sabkfmtx {
+            get {
+                return this.sabkfmtxField;
+            }
+            set {
+                this.sabkfmtxField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="sabkfm")]
+        public string sabkfm {
+            get {
+                return this.sabkfmField;
+            }
+            set {
+                this.sabkfmField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="sabtectx")]
+        public string sabtectx {
+            get {
+                return this.sabtectxField;
+            }
+            set {
+                this.sabtectxField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="sabtec")]
+        public string sabtec {
+            get {
+                return this.sabtecField;
+            }
+            set {
+                this.sabtecField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="sabtecaw")]
+        public string sabtecaw {
+            get {
+                return this.sabtecawField;
+            }
+            set {
+                this.sabtecawField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="dcurrenc")]
+        public string dcurrenc {
+            get {
+                return this.dcurrencField;
+            }
+            set {
+                this.dcurrencField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="dhkurs")]
+        public decimal dhkurs {
+            get {
+                return this.dhkursField;
+            }
+            set {
+                this.dhkursField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="drkurs")]
+        public decimal drkurs {
+            get {
+                return this.drkursField;
+            }
+            set {
+                this.drkursField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="dsymbol")]
+        public string dsymbol {
+            get {
+                return this.dsymbolField;
+            }
+            set {
+                this.dsymbolField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="currenc1")]
+        public string CurrencyKeyPrint {
+            get {
+                return this._currencyKeyPrintField;
+            }
+            set {
+                this._currencyKeyPrintField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="currenc2")]
+        public string currenc2 {
+            get {
+                return this.currenc2Field;
+            }
+            set {
+                this.currenc2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="symbol1")]
+        public string symbol1 {
+            get {
+                return this.symbol1Field;
+            }
+            set {
+                this.symbol1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="symbol2")]
+        public string symbol2 {
+            get {
+                return this.symbol2Field;
+            }
+            set {
+                this.symbol2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="fest1")]
+        public bool fest1 {
+            get {
+                return this.fest1Field;
+            }
+            set {
+                this.fest1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="fest2")]
+        public bool fest2 {
+            get {
+                return this.fest2Field;
+            }
+            set {
+                this.fest2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="hkurs1")]
+        public decimal hkurs1 {
+            get {
+                return this.hkurs1Field;
+            }
+            set {
+                this.hkurs1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="rkurs1")]
+        public decimal rkurs1 {
+            get {
+                return this.rkurs1Field;
+            }
+            set {
+                this.rkurs1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="hkurs2")]
+        public decimal hkurs2 {
+            get {
+                return this.hkurs2Field;
+            }
+            set {
+                this.hkurs2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="rkurs2")]
+        public decimal rkurs2 {
+            get {
+                return this.rkurs2Field;
+            }
+            set {
+                this.rkurs2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="gb1")]
+        public string gb1 {
+            get {
+                return this.gb1Field;
+            }
+            set {
+                this.gb1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="briefnr")]
+        public decimal briefnr {
+            get {
+                return this.briefnrField;
+            }
+            set {
+                this.briefnrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="azf1")]
+        public bool azf1 {
+            get {
+                return this.azf1Field;
+            }
+            set {
+                this.azf1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="azfsum")]
+        public decimal azfsum {
+            get {
+                return this.azfsumField;
+            }
+            set {
+                this.azfsumField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="azg1")]
+        public bool azg1 {
+            get {
+                return this.azg1Field;
+            }
+            set {
+                this.azg1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="azgsum")]
+        public decimal azgsum {
+            get {
+                return this.azgsumField;
+            }
+            set {
+                this.azgsumField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="aznb")]
+        public decimal aznb {
+            get {
+                return this.aznbField;
+            }
+            set {
+                this.aznbField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="azgtyp")]
+        public decimal azgtyp {
+            get {
+                return this.azgtypField;
+            }
+            set {
+                this.azgtypField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="apauswahl")]
+        public string apauswahl {
+            get {
+                return this.apauswahlField;
+            }
+            set {
+                this.apauswahlField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="aptext")]
+        public string aptext {
+            get {
+                return this.aptextField;
+            }
+            set {
+                this.aptextField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="faxtext")]
+        public string faxtext {
+            get {
+                return this.faxtextField;
+            }
+            set {
+                this.faxtextField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="lohn")]
+        public decimal lohn {
+            get {
+                return this.lohnField;
+            }
+            set {
+                this.lohnField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="lohnauf")]
+        public decimal lohnauf {
+            get {
+                return this.lohnaufField;
+            }
+            set {
+                this.lohnaufField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="lohnab")]
+        public decimal lohnab {
+            get {
+                return this.lohnabField;
+            }
+            set {
+                this.lohnabField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="miete")]
+        public decimal miete {
+            get {
+                return this.mieteField;
+            }
+            set {
+                this.mieteField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="reiselohn")]
+        public decimal reiselohn {
+            get {
+                return this.reiselohnField;
+            }
+            set {
+                this.reiselohnField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="tarzu")]
+        public decimal tarzu {
+            get {
+                return this.tarzuField;
+            }
+            set {
+                this.tarzuField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="fremdk")]
+        public decimal fremdk {
+            get {
+                return this.fremdkField;
+            }
+            set {
+                this.fremdkField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="nu")]
+        public decimal nu {
+            get {
+                return this.nuField;
+            }
+            set {
+                this.nuField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="gut")]
+        public decimal gut {
+            get {
+                return this.gutField;
+            }
+            set {
+                this.gutField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="gutust")]
+        public decimal gutust {
+            get {
+                return this.gutustField;
+            }
+            set {
+                this.gutustField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="gutbr")]
+        public decimal gutbr {
+            get {
+                return this.gutbrField;
+            }
+            set {
+                this.gutbrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="lohn1")]
+        public decimal lohn1 {
+            get {
+                return this.lohn1Field;
+            }
+            set {
+                this.lohn1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="lohnauf1")]
+        public decimal lohnauf1 {
+            get {
+                return this.lohnauf1Field;
+            }
+            set {
+                this.lohnauf1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="lohnab1")]
+        public decimal lohnab1 {
+            get {
+                return this.lohnab1Field;
+            }
+            set {
+                this.lohnab1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="miete1")]
+        public decimal miete1 {
+            get {
+                return this.miete1Field;
+            }
+            set {
+                this.miete1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="reiselohn1")]
+        public decimal reiselohn1 {
+            get {
+                return this.reiselohn1Field;
+            }
+            set {
+                this.reiselohn1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="tarzu1")]
+        public decimal tarzu1 {
+            get {
+                return this.tarzu1Field;
+            }
+            set {
+                this.tarzu1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="fremdk1")]
+        public decimal fremdk1 {
+            get {
+                return this.fremdk1Field;
+            }
+            set {
+                this.fremdk1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="nu1")]
+        public decimal nu1 {
+            get {
+                return this.nu1Field;
+            }
+            set {
+                this.nu1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="gut1")]
+        public decimal gut1 {
+            get {
+                return this.gut1Field;
+            }
+            set {
+                this.gut1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="gut1ust")]
+        public decimal gut1ust {
+            get {
+                return this.gut1ustField;
+            }
+            set {
+                this.gut1ustField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="gut1br")]
+        public decimal gut1br {
+            get {
+                return this.gut1brField;
+            }
+            set {
+                this.gut1brField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="pumbruch")]
+        public bool pumbruch {
+            get {
+                return this.pumbruchField;
+            }
+            set {
+                this.pumbruchField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="konto")]
+        public string konto {
+            get {
+                return this.kontoField;
+            }
+            set {
+                this.kontoField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="ok")]
+        public bool ok {
+            get {
+                return this.okField;
+            }
+            set {
+                this.okField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="verbucht")]
+        public string verbuchtInternal {
+            get {
+                return this.verbuchtField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            }
+            set {
+                this.verbuchtFieldSpecified = System.DateTime.TryParse(value, out this.verbuchtField);
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnore]
+        public System.DateTime verbucht {
+            get {
+                return this.verbuchtField;
+            }
+            set {
+                this.verbuchtField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnore]
+        public bool verbuchtSpecified {
+            get {
+                return this.verbuchtFieldSpecified;
+            }
+            set {
+                this.verbuchtFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="steuerschl")]
+        public string steuerschl {
+            get {
+                return this.steuerschlField;
+            }
+            set {
+                this.steuerschlField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="alangtxt")]
+        public bool alangtxt {
+            get {
+                return this.alangtxtField;
+            }
+            set {
+                this.alangtxtField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="gaeb_import")]
+        public bool gaeb_import {
+            get {
+                return this.gaeb_importField;
+            }
+            set {
+                this.gaeb_importField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="gaeb_info")]
+        public string gaeb_info {
+            get {
+                return this.gaeb_infoField;
+            }
+            set {
+                this.gaeb_infoField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="pos_vor")]
+        public decimal pos_vor {
+            get {
+                return this.pos_vorField;
+            }
+            set {
+                this.pos_vorField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="pos_nach")]
+        public decimal pos_nach {
+            get {
+                return this.pos_nachField;
+            }
+            set {
+                this.pos_nachField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="pos_maske")]
+        public string pos_maske {
+            get {
+                return this.pos_maskeField;
+            }
+            set {
+                this.pos_maskeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="pos_schritt")]
+        public decimal pos_schritt {
+            get {
+                return this.pos_schrittField;
+            }
+            set {
+                this.pos_schrittField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="pos_trenner")]
+        public string pos_trenner {
+            get {
+                return this.pos_trennerField;
+            }
+            set {
+                this.pos_trennerField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="pos_fueller")]
+        public string pos_fueller {
+            get {
+                return this.pos_fuellerField;
+            }
+            set {
+                this.pos_fuellerField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="pos_standard")]
+        public bool pos_standard {
+            get {
+                return this.pos_standardField;
+            }
+            set {
+                this.pos_standardField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnore]
+        public bool pos_standardSpecified {
+            get {
+                return this.pos_standardFieldSpecified;
+            }
+            set {
+                this.pos_standardFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="rech_faktor")]
+        public decimal rech_faktor {
+            get {
+                return this.rech_faktorField;
+            }
+            set {
+                this.rech_faktorField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="klkz")]
+        public string klkz {
+            get {
+                return this.klkzField;
+            }
+            set {
+                this.klkzField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="banknr")]
+        public decimal banknr {
+            get {
+                return this.banknrField;
+            }
+            set {
+                this.banknrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="bankrefnr")]
+        public string bankrefnr {
+            get {
+                return this.bankrefnrField;
+            }
+            set {
+                this.bankrefnrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="freigabe_dat")]
+        public string freigabe_datInternal {
+            get {
+                return this.freigabe_datField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            }
+            set {
+                this.freigabe_datFieldSpecified = System.DateTime.TryParse(value, out this.freigabe_datField);
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnore]
+        public System.DateTime freigabe_dat {
+            get {
+                return this.freigabe_datField;
+            }
+            set {
+                this.freigabe_datField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnore]
+        public bool freigabe_datSpecified {
+            get {
+                return this.freigabe_datFieldSpecified;
+            }
+            set {
+                this.freigabe_datFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="freigabe_usr")]
+        public string freigabe_usr {
+            get {
+                return this.freigabe_usrField;
+            }
+            set {
+                this.freigabe_usrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="reabbnr")]
+        public int reabbnr {
+            get {
+                return this.reabbnrField;
+            }
+            set {
+                this.reabbnrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnore]
+        public bool reabbnrSpecified {
+            get {
+                return this.reabbnrFieldSpecified;
+            }
+            set {
+                this.reabbnrFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="sabkfmaw")]
+        public decimal sabkfmaw {
+            get {
+                return this.sabkfmawField;
+            }
+            set {
+                this.sabkfmawField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="invoiceid")]
+        public int invoiceid {
+            get {
+                return this.invoiceidField;
+            }
+            set {
+                this.invoiceidField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="timestamp")]
+        public string timestamp {
+            get {
+                return this.timestampField;
+            }
+            set {
+                this.timestampField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="fremdbelegsnr")]
+        public string fremdbelegsnr {
+            get {
+                return this.fremdbelegsnrField;
+            }
+            set {
+                this.fremdbelegsnrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="fremdbelegsdatum")]
+        public string fremdbelegsdatumInternal {
+            get {
+                return this.fremdbelegsdatumField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            }
+            set {
+                this.fremdbelegsdatumFieldSpecified = System.DateTime.TryParse(value, out this.fremdbelegsdatumField);
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnore]
+        public System.DateTime fremdbelegsdatum {
+            get {
+                return this.fremdbelegsdatumField;
+            }
+            set {
+                this.fremdbelegsdatumField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnore]
+        public bool fremdbelegsdatumSpecified {
+            get {
+                return this.fremdbelegsdatumFieldSpecified;
+            }
+            set {
+                this.fremdbelegsdatumFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="invoiceinfo")]
+        public string InvoiceInfo {
+            get {
+                return this._invoiceInfoField;
+            }
+            set {
+                this._invoiceInfoField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="bankplz")]
+        public string bankplz {
+            get {
+                return this.bankplzField;
+            }
+            set {
+                this.bankplzField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="bankort")]
+        public string bankort {
+            get {
+                return this.bankortField;
+            }
+            set {
+                this.bankortField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="bankname")]
+        public string bankname {
+            get {
+                return this.banknameField;
+            }
+            set {
+                this.banknameField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace NorviVia.Erechnung.Schema
+{
+	/// <summary>
+	/// Selects which address role TryGetAddress looks up.
+	/// </summary>
+	public enum AddressType
+	{
+		Buyer,
+
+		Seller
+	}
+}
