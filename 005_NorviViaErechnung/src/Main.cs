@@ -99,6 +99,7 @@ namespace NorviVia.Erechnung
             try
             {
                 UserSettings.SetApplicationSettingsFromIniFile("UserSettings.ini");
+                LogFile = Settings.Current.LogFileName;
             }
             catch (System.Exception ex)
             {
@@ -386,7 +387,7 @@ namespace NorviVia.Erechnung
         }
 
         /// <summary>
-        /// The default int.MaxValue means "not given" and falls back to ZugFerd10_BasicWL.
+        /// The default int.MaxValue means "not given" and falls back to XRechnung2.
         /// </summary>
         public bool CreateMetadata(string invoiceXml, MetadataType metadata = (MetadataType)int.MaxValue, bool checkTaxIdFields = true)
         {
@@ -398,7 +399,7 @@ namespace NorviVia.Erechnung
 
                 if ((int)metadata == int.MaxValue)
                 {
-                    metadata = MetadataType.ZugFerd10_BasicWL;
+                    metadata = MetadataType.XRechnung2;
                 }
 
                 var invoiceData = FoxProDataSerializer.DeserializeFoxProXml(invoiceXml, DefaultFoxProEncoding);

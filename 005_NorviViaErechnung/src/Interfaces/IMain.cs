@@ -4,6 +4,7 @@ namespace NorviVia.Erechnung.Interfaces
     using NorviVia.Common.ERechnung.Abstractions;
     using NorviVia.Common.ERechnung.Abstractions.Schema;
     using NorviVia.Erechnung.Models;
+    using DocumentMetadata = NorviVia.Erechnung.Models.DocumentMetadata;
 
     /// <summary>
     /// Hauptschnittstelle zur Bereitstellung für AddOns.
@@ -80,7 +81,7 @@ namespace NorviVia.Erechnung.Interfaces
         /// Fehlende Rechnungsdaten überprüfen und mit reservierten Platzhaltern versehen?
         /// </param>
         /// <returns>Wahr, wenn die Metadaten-Datei erfolgreich erstellt wurde, ansonsten falsch.</returns>
-        bool CreateMetadata(string invoiceXml, MetadataType metadata = MetadataType.Default, bool checkTaxIdFields = true);
+        bool CreateMetadata(string invoiceXml, MetadataType metadata = MetadataType.Standard, bool checkTaxIdFields = true);
 
         /// <summary>
         /// Fügt die Dateidaten der genannten Datei den Metadaten-Informationen hinzu.
