@@ -11,7 +11,6 @@ using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Logging.Abstractions;
 using QRCoder;
 using static QRCoder.PayloadGenerator;
-using static NorviVia.Common.ERechnung.Abstractions.Schema.EInvoiceDataExtensions;
 using Address = NorviVia.Common.ERechnung.Abstractions.Schema.Address;
 using AddressType = NorviVia.Common.ERechnung.Abstractions.Schema.AddressType;
 
@@ -79,7 +78,7 @@ namespace NorviVia.Common.ERechnung
                     }
                     return true;
 
-                case QrCodeType.BezahlCode:
+                case QrCodeType.Bezahlcode:
                     using (var qrCode = new QRCoder.QRCode(new QRCodeGenerator().CreateQrCode(payload, QRCodeGenerator.ECCLevel.Q)))
                     using (var imgBitmap = qrCode.GetGraphic(20))
                     {
@@ -88,7 +87,7 @@ namespace NorviVia.Common.ERechnung
                     }
                     return true;
 
-                case QrCodeType.Girocode:
+                case QrCodeType.GirocodeV1:
                     using (var qrCode = new QRCoder.QRCode(new QRCodeGenerator().CreateQrCode(payload, QRCodeGenerator.ECCLevel.M)))
                     using (var imgBitmap = qrCode.GetGraphic(20))
                     {
@@ -110,9 +109,9 @@ namespace NorviVia.Common.ERechnung
             {
                 case QrCodeType.SwissQrCode:
                     return SwissQrCodePayload(document, ref referenz, ref infoZeile1, ref infoZeile2);
-                case QrCodeType.BezahlCode:
+                case QrCodeType.Bezahlcode:
                     return BezahlcodePayload(document);
-                case QrCodeType.Girocode:
+                case QrCodeType.GirocodeV1:
                     return GirocodePayload(document);
                 default:
                     return string.Empty;
@@ -132,9 +131,9 @@ namespace NorviVia.Common.ERechnung
             var bankAccountData = document.BankAccounts.FirstOrDefault() ?? throw new ArgumentException("Es wurde keine Bank ausgewählt", nameof(document));
             var invoice = document.Invoices.FirstOrDefault() ?? throw new ArgumentException("Es wurde keine Rechnung übergeben", nameof(document));
 
-            var ownerAddress = _addressDetector.TryGetAddress(document.Addresses, AddressType.Owner, invoice.AddressId, false, true) ?? throw new ArgumentException("Es wurde keine Adresse für das eigene Unternehmen erfasst. Ändern Sie die Faktura Einstellungen oder die Adresse im Geschäftsbereich 1 der Rechnung.", nameof(document));
+            var ownerAddress = _addressDetector.TryGetAddress(document.Addresses, AddressType.Seller, invoice.AddressId, false, true) ?? throw new ArgumentException("Es wurde keine Adresse für das eigene Unternehmen erfasst. Ändern Sie die Faktura Einstellungen oder die Adresse im Geschäftsbereich 1 der Rechnung.", nameof(document));
             // The recipient is optional; without one the bill has no debtor.
-            var invoiceAddress = _addressDetector.TryGetAddress(document.Addresses, AddressType.Recipient, invoice.AddressId, false, true);
+            var invoiceAddress = _addressDetector.TryGetAddress(document.Addresses, AddressType.Buyer, invoice.AddressId, false, true);
 
             // The parse uses the raw, untrimmed key, so padded values such as "CHF " are rejected.
             if (!Enum.TryParse<SwissQrCode.Currency>(invoice.CurrencyKeyPrint, out var currency))
@@ -197,7 +196,7 @@ namespace NorviVia.Common.ERechnung
         private string BezahlcodePayload(EInvoiceData document)
         {
             var invoice = document.Invoices.FirstOrDefault() ?? throw new ArgumentException("Es wurde keine Rechnung übergeben", nameof(document));
-            var ownerAddress = _addressDetector.TryGetAddress(document.Addresses, AddressType.Owner, invoice.AddressId, false, true) ?? throw new ArgumentException("Es wurde keine Adresse für das eigene Unternehmen erfasst. Ändern Sie die Faktura Einstellungen oder die Adresse im Geschäftsbereich 1 der Rechnung.", nameof(document));
+            var ownerAddress = _addressDetector.TryGetAddress(document.Addresses, AddressType.Seller, invoice.AddressId, false, true) ?? throw new ArgumentException("Es wurde keine Adresse für das eigene Unternehmen erfasst. Ändern Sie die Faktura Einstellungen oder die Adresse im Geschäftsbereich 1 der Rechnung.", nameof(document));
 
             var bezahlcode = new BezahlCode(
                 BezahlCode.AuthorityType.singlepaymentsepa,
@@ -207,14 +206,21 @@ namespace NorviVia.Common.ERechnung
                 invoice.bruttoa,
                 "",
                 0,
-                reason: invoice.GetReference());
+                null,
+                null,
+                "",
+                "",
+                null,
+                invoice.GetReference(),
+                "",
+                BezahlCode.Currency.EUR);
             return bezahlcode.ToString();
         }
 
         private string GirocodePayload(EInvoiceData document)
         {
             var invoice = document.Invoices.FirstOrDefault() ?? throw new ArgumentException("Es wurde keine Rechnung übergeben", nameof(document));
-            var ownerAddress = _addressDetector.TryGetAddress(document.Addresses, AddressType.Owner, invoice.AddressId, false, true) ?? throw new ArgumentException("Es wurde keine Adresse für das eigene Unternehmen erfasst. Ändern Sie die Faktura Einstellungen oder die Adresse im Geschäftsbereich 1 der Rechnung.", nameof(document));
+            var ownerAddress = _addressDetector.TryGetAddress(document.Addresses, AddressType.Seller, invoice.AddressId, false, true) ?? throw new ArgumentException("Es wurde keine Adresse für das eigene Unternehmen erfasst. Ändern Sie die Faktura Einstellungen oder die Adresse im Geschäftsbereich 1 der Rechnung.", nameof(document));
 
             var girocode = new Girocode(
                 ownerAddress.Internationalbankaccountno,

@@ -72,14 +72,14 @@ namespace NorviVia.Common.ERechnung
         }
 
         /// <summary>
-        /// Only Delivery has its own code. Every other value, including null, maps to
-        /// ReferenceDocument.
+        /// Only PriceSalesCatalogueResponse has its own code. Every other value, including null,
+        /// maps to ReferenceDocument.
         /// </summary>
         private AdditionalReferencedDocumentTypeCode MapTypeCode(DocumentType? type)
         {
             switch (type)
             {
-                case DocumentType.Delivery:
+                case DocumentType.PriceSalesCatalogueResponse:
                     return AdditionalReferencedDocumentTypeCode.PriceSalesCatalogueResponse;
                 default:
                     return AdditionalReferencedDocumentTypeCode.ReferenceDocument;
@@ -189,7 +189,7 @@ namespace NorviVia.Common.ERechnung
 
             // The buyer name and postal address come from the invoice fields. The address record
             // supplies only the country code and the email.
-            Address buyer = _addressDetector.TryGetAddress(document.Addresses, AddressType.Customer, invoice.AddressId, true, checkTaxIdFields);
+            Address buyer = _addressDetector.TryGetAddress(document.Addresses, AddressType.Buyer, invoice.AddressId, true, checkTaxIdFields);
             invoiceDescriptor.SetBuyer(
                 (invoice.AddressSalutation + " " + invoice.AddressName).Trim(),
                 invoice.AddressZipCode,
@@ -202,9 +202,9 @@ namespace NorviVia.Common.ERechnung
                 invoiceDescriptor.SetBuyerElectronicAddress(buyer.Email, ElectronicAddressSchemeIdentifiers.SMTP);
             }
 
-            // The seller is the own address (AddressType.MyOwn), and its tax IDs are always
+            // The seller is the own address (AddressType.Seller), and its tax IDs are always
             // checked.
-            Address seller = _addressDetector.TryGetAddress(document.Addresses, AddressType.MyOwn, invoice.AddressId, true, true);
+            Address seller = _addressDetector.TryGetAddress(document.Addresses, AddressType.Seller, invoice.AddressId, true, true);
 
             invoiceDescriptor.SetSeller(
                 (seller.AddressSalutation + " " + seller.AddressName).Trim(),
@@ -461,12 +461,12 @@ namespace NorviVia.Common.ERechnung
         {
             switch (baseMetadata.MetadataType)
             {
-                // XRechnung uses the XRechnung profile, and ZugferdEn16931 uses Comfort. Both are
-                // CII in version 2.3.
+                // XRechnung uses the XRechnung profile, and XRechnung2 (EN 16931) uses Comfort.
+                // Both are CII in version 2.3.
                 case MetadataType.XRechnung when baseMetadata is XRechnungBaseMetadata xRechnungBaseMetadata:
                     xRechnungBaseMetadata.Invoice.Save(filename ?? baseMetadata.FileName, ZUGFeRDVersion.Version23, Profile.XRechnung, ZUGFeRDFormats.CII);
                     break;
-                case MetadataType.ZugferdEn16931 when baseMetadata is XRechnungBaseMetadata xRechnungBaseMetadata:
+                case MetadataType.XRechnung2 when baseMetadata is XRechnungBaseMetadata xRechnungBaseMetadata:
                     xRechnungBaseMetadata.Invoice.Save(filename ?? baseMetadata.FileName, ZUGFeRDVersion.Version23, Profile.Comfort, ZUGFeRDFormats.CII);
                     break;
                 default:
