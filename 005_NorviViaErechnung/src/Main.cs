@@ -370,13 +370,12 @@ namespace NorviVia.Erechnung
         public IMetadata GetMetadata(int number)
         {
             var data = CommunicationService.ExecuteCommand<MetaDataDto[]>("Command/GetMetadata", null);
-            var metaData = data[0];
             if (number >= data.Length)
             {
                 return new FoxProMetaData();
             }
 
-            return new FoxProMetaData(metaData);
+            return new FoxProMetaData(data[number]);
         }
 
         public bool HasMetadata()

@@ -1,6 +1,4 @@
 using System;
-using System.IO;
-using NorviVia.Erechnung;
 using NorviVia.Go.Extensions.Abstractions.Config;
 using NorviVia.Go.Extensions.Mapping;
 using Xunit;
@@ -10,32 +8,26 @@ namespace NorviVia.Erechnung.Tests
     [Collection("Module")]
     public class ModuleStartTests : IDisposable
     {
-        private static readonly string IniFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UserSettings.ini");
-
         public ModuleStartTests()
         {
-            Settings.Current = new Settings();
+            ModuleFixture.ResetSettings();
         }
 
         public void Dispose()
         {
-            File.Delete(IniFile);
-            Settings.Current = new Settings();
+            ModuleFixture.ResetSettings();
         }
 
         [Fact]
         public void NewMainLoadsUserSettingsIniIntoSettingsAndConfig()
         {
-            File.WriteAllLines(IniFile, new[]
-            {
+            var module = ModuleFixture.StartWithIni(
                 "FoxProFehlerIgnorieren=true",
                 "TaxMap_77=VAT,S",
                 "UstIdHotfixFuerKundenAddressIds=1001,1002",
-                "LogFileName=Test.log"
-            });
+                "LogFileName=Test.log");
 
-            var module = new Main();
-
+            Assert.False(module.HasErrors(), module.ErrorMessage);
             Assert.True(Settings.Current.FoxProFehlerIgnorieren);
             Assert.Equal("Test.log", module.LogFile);
             var config = ConfigMapper.MapConfig(Settings.Current);
@@ -47,9 +39,7 @@ namespace NorviVia.Erechnung.Tests
         [Fact]
         public void BadUstIdHotfixItemEndsInErrorMessage()
         {
-            File.WriteAllText(IniFile, "UstIdHotfixFuerKundenAddressIds=1001,x");
-
-            var module = new Main();
+            var module = ModuleFixture.StartWithIni("UstIdHotfixFuerKundenAddressIds=1001,x");
 
             Assert.True(module.HasErrors());
             Assert.Contains("Wert 1001,x ist ungültig", module.ErrorMessage);

@@ -9,6 +9,7 @@ using NorviVia.Common.ERechnung.Abstractions;
 using NorviVia.Erechnung.Exceptions;
 using NorviVia.Erechnung.Models;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace NorviVia.Erechnung.Services
 {
@@ -43,7 +44,14 @@ namespace NorviVia.Erechnung.Services
                 payload = new object();
             }
 
-            var payloadString = JsonConvert.SerializeObject(payload);
+            // The config travels with the payload as its "config" field.
+            var payloadJson = JObject.FromObject(payload);
+            if (config != null)
+            {
+                payloadJson["config"] = JObject.FromObject(config);
+            }
+
+            var payloadString = payloadJson.ToString(Formatting.None);
 
             var req = (HttpWebRequest)WebRequest.Create($"http://localhost:{_usedPort}/{urlPath}");
             req.Method = "POST";
