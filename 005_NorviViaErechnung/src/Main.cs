@@ -208,6 +208,7 @@ namespace NorviVia.Erechnung
             {
                 var pdfService = new ZugFerdService();
                 pdfService.GenerateOnePdf(fileNameZiel, fileNamesQuelle);
+                return true;
             }
             catch (System.Exception ex)
             {
@@ -230,6 +231,7 @@ namespace NorviVia.Erechnung
             {
                 var pdfService = new ZugFerdService();
                 pdfService.GenerateZugferdPdf(fileName);
+                return true;
             }
             catch (System.Exception ex)
             {

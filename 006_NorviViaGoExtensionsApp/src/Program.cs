@@ -8,19 +8,23 @@ using NorviVia.Common.ERechnung;
 using NorviVia.Common.ERechnung.Abstractions;
 using NorviVia.Common.ERechnung.Abstractions.Schema;
 using Newtonsoft.Json;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.IO;
 
 namespace NorviVia.Go.Extensions.App
 {
     /// <summary>
     /// The helper process of the module: it listens on the loopback port given as its only argument
     /// and serves the module's JSON commands one after the other until the module ends it. The
-    /// metadata of the last CreateInvoices are the current metadata of all later commands.
+    /// metadata of the last CreateInvoices are the current metadata of all later commands, and the
+    /// documents added to them since go into the PDFs too.
     /// </summary>
     internal static class Program
     {
         private static readonly StandardErrorLogger Logger = new StandardErrorLogger();
         private static ERechnungConfig _config = new ERechnungConfig();
         private static List<IBaseMetadata> _metadata = new List<IBaseMetadata>();
+        private static readonly List<DocumentMetadata> Documents = new List<DocumentMetadata>();
 
         private static void Main(string[] args)
         {
@@ -73,6 +77,7 @@ namespace NorviVia.Go.Extensions.App
                 case "Command/CreateInvoices":
                     _config = request.Config ?? new ERechnungConfig();
                     _metadata = new XRechnungCreator(_config, Logger).CreateInvoices(request.Data, request.Metadata, request.CheckTaxIdFields).ToList();
+                    Documents.Clear();
                     return null;
 
                 case "Command/GetMetadata":
@@ -81,6 +86,7 @@ namespace NorviVia.Go.Extensions.App
                 case "Command/AddDocumentsToInvoiceFile":
                     var creator = new XRechnungCreator(_config, Logger);
                     _metadata = _metadata.Select(m => creator.AddDocumentsToInvoiceFile(m, request.Documents)).ToList();
+                    Documents.AddRange(request.Documents);
                     return null;
 
                 case "Command/CreateQrCode":
@@ -88,8 +94,50 @@ namespace NorviVia.Go.Extensions.App
                     new QrCodeCreator(_config, Logger).CreateQrCode(request.Data, request.Type, request.FileName, ref referenz, ref infoZeile1, ref infoZeile2);
                     return new { Referenz = referenz, InfoZeile1 = infoZeile1, InfoZeile2 = infoZeile2 };
 
+                case "Command/GenerateZugferdPdf":
+                    SavePdf(request.FileName, request.FileName, EInvoiceFiles());
+                    return null;
+
+                case "Command/GenerateOnePdf":
+                    SavePdf(request.FileNamesQuelle, request.FileNameZiel, EInvoiceFiles().Concat(Documents.Select(d => (d.FileName, d.BinaryContent))));
+                    return null;
+
                 default:
                     throw new NotSupportedException($"Der Befehl \"{command}\" wird nicht unterstützt.");
+            }
+        }
+
+        /// <summary>
+        /// The current e-invoice XML files: factur-x.xml, or numbered when there are several.
+        /// </summary>
+        private static IEnumerable<(string Name, byte[] Content)> EInvoiceFiles()
+        {
+            if (_metadata.Count == 0)
+            {
+                throw new InvalidOperationException("Es gibt keine aktuellen Metadaten: die E-Rechnung muss zuerst erstellt werden.");
+            }
+
+            return _metadata.Select((m, i) => (_metadata.Count == 1 ? "factur-x.xml" : $"factur-x-{i + 1}.xml", File.ReadAllBytes(m.FileName)));
+        }
+
+        /// <summary>
+        /// Embeds the files into the source PDF and saves it as the target, which may be the source.
+        /// </summary>
+        private static void SavePdf(string source, string target, IEnumerable<(string Name, byte[] Content)> files)
+        {
+            if (!File.Exists(source))
+            {
+                throw new FileNotFoundException($"Die PDF-Datei \"{source}\" wurde nicht gefunden.", source);
+            }
+
+            using (var document = PdfReader.Open(source, PdfDocumentOpenMode.Modify))
+            {
+                foreach (var file in files)
+                {
+                    document.AddEmbeddedFile(file.Name, new MemoryStream(file.Content));
+                }
+
+                document.Save(target);
             }
         }
 
@@ -106,6 +154,8 @@ namespace NorviVia.Go.Extensions.App
             public DocumentMetadata[] Documents { get; set; }
             public QrCodeType Type { get; set; }
             public string FileName { get; set; }
+            public string FileNameZiel { get; set; }
+            public string FileNamesQuelle { get; set; }
         }
     }
 }

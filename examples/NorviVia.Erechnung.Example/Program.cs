@@ -7,7 +7,7 @@ using NorviVia.Common.ERechnung.Abstractions.Schema;
 using NorviVia.Erechnung;
 
 // Does the desktop host's part: it creates the COM object and calls it as the host does.
-// Arguments: the host's invoice XML and, optionally, a document to attach.
+// Arguments: the host's invoice XML and, optionally, a document to attach and the invoice PDF.
 internal static class Program
 {
     private static void Main(string[] args)
@@ -39,6 +39,23 @@ internal static class Program
             {
                 Report(module, "AddDocumentToMetadata", module.AddDocumentToMetadata(Path.GetFullPath(args[1]), DocumentType.AdditionalPdf));
                 PrintMetadata(module);
+            }
+
+            if (args.Length > 2)
+            {
+                // GenerateZugferdPdf embeds into the printed PDF in place, so it gets a copy.
+                var zugferdPdf = Path.Combine(Path.GetTempPath(), "zugferd.pdf");
+                File.Copy(args[2], zugferdPdf, true);
+                if (Report(module, "GenerateZugferdPdf", module.GenerateZugferdPdf(zugferdPdf)))
+                {
+                    Console.WriteLine("  " + zugferdPdf);
+                }
+
+                var onePdf = Path.Combine(Path.GetTempPath(), "one.pdf");
+                if (Report(module, "GenerateOnePdf", module.GenerateOnePdf(onePdf, Path.GetFullPath(args[2]))))
+                {
+                    Console.WriteLine("  " + onePdf);
+                }
             }
 
             foreach (var type in new[] { QrCodeType.SwissQrCode, QrCodeType.Bezahlcode, QrCodeType.GirocodeV1 })
