@@ -193,7 +193,23 @@ namespace NorviVia.Erechnung
         /// </summary>
         public bool SendMapiMail(string subject, string to)
         {
-            return MapiService.SendMapiMail(subject, to);
+            ResetError();
+
+            try
+            {
+                return MapiService.SendMapiMail(subject, to);
+            }
+            catch (System.Exception ex)
+            {
+                if (EnterDebuggerOnError)
+                {
+                    Debugger.Launch();
+                }
+
+                HandleError("Fehler beim Versenden der E-Mail", ex);
+            }
+
+            return false;
         }
 
         /// <summary>

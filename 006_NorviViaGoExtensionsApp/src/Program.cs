@@ -25,6 +25,7 @@ namespace NorviVia.Go.Extensions.App
         private static ERechnungConfig _config = new ERechnungConfig();
         private static List<IBaseMetadata> _metadata = new List<IBaseMetadata>();
         private static readonly List<DocumentMetadata> Documents = new List<DocumentMetadata>();
+        private static readonly List<string> MapiAttachments = new List<string>();
 
         private static void Main(string[] args)
         {
@@ -102,6 +103,15 @@ namespace NorviVia.Go.Extensions.App
                     SavePdf(request.FileNamesQuelle, request.FileNameZiel, EInvoiceFiles().Concat(Documents.Select(d => (d.FileName, d.BinaryContent))));
                     return null;
 
+                case "Command/AddMapiAttachment":
+                    MapiAttachments.Add(request.FileName);
+                    return null;
+
+                case "Command/SendMapiMail":
+                    SimpleMapi.SendMail(request.Subject, request.To, MapiAttachments);
+                    MapiAttachments.Clear();
+                    return null;
+
                 default:
                     throw new NotSupportedException($"Der Befehl \"{command}\" wird nicht unterstützt.");
             }
@@ -156,6 +166,8 @@ namespace NorviVia.Go.Extensions.App
             public string FileName { get; set; }
             public string FileNameZiel { get; set; }
             public string FileNamesQuelle { get; set; }
+            public string Subject { get; set; }
+            public string To { get; set; }
         }
     }
 }

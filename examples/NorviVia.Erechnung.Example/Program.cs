@@ -7,7 +7,8 @@ using NorviVia.Common.ERechnung.Abstractions.Schema;
 using NorviVia.Erechnung;
 
 // Does the desktop host's part: it creates the COM object and calls it as the host does.
-// Arguments: the host's invoice XML and, optionally, a document to attach and the invoice PDF.
+// Arguments: the host's invoice XML and, optionally, a document to attach, the invoice PDF ("-" for
+// none), and a mail subject and address.
 internal static class Program
 {
     private static void Main(string[] args)
@@ -41,7 +42,9 @@ internal static class Program
                 PrintMetadata(module);
             }
 
-            if (args.Length > 2)
+            // The mail carries the ZUGFeRD PDF, or the e-invoice XML when no PDF is given.
+            var eInvoiceFile = module.GetMetadata(0).FileName;
+            if (args.Length > 2 && args[2] != "-")
             {
                 // GenerateZugferdPdf embeds into the printed PDF in place, so it gets a copy.
                 var zugferdPdf = Path.Combine(Path.GetTempPath(), "zugferd.pdf");
@@ -49,6 +52,7 @@ internal static class Program
                 if (Report(module, "GenerateZugferdPdf", module.GenerateZugferdPdf(zugferdPdf)))
                 {
                     Console.WriteLine("  " + zugferdPdf);
+                    eInvoiceFile = zugferdPdf;
                 }
 
                 var onePdf = Path.Combine(Path.GetTempPath(), "one.pdf");
@@ -56,6 +60,12 @@ internal static class Program
                 {
                     Console.WriteLine("  " + onePdf);
                 }
+            }
+
+            if (args.Length > 4)
+            {
+                Report(module, $"AddMapiAttachment({eInvoiceFile})", module.AddMapiAttachment(eInvoiceFile));
+                Report(module, $"SendMapiMail({args[3]}, {args[4]})", module.SendMapiMail(args[3], args[4]));
             }
 
             foreach (var type in new[] { QrCodeType.SwissQrCode, QrCodeType.Bezahlcode, QrCodeType.GirocodeV1 })

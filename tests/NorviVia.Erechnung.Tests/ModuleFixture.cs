@@ -15,8 +15,15 @@ namespace NorviVia.Erechnung.Tests
     {
         public static readonly string IniFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UserSettings.ini");
 
+        /// <summary>
+        /// The folder the MAPI stand-in writes its messages to; the helper inherits the variable.
+        /// </summary>
+        public static readonly string Outbox = Path.Combine(Path.GetTempPath(), "NorviVia.Erechnung.Tests.Outbox");
+
         public ModuleFixture()
         {
+            Directory.CreateDirectory(Outbox);
+            Environment.SetEnvironmentVariable("MAPI_STUB_OUTBOX", Outbox);
             Module = new Main();
             for (var attempt = 1; ; attempt++)
             {
