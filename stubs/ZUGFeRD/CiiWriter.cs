@@ -344,20 +344,26 @@ namespace s2industries.ZUGFeRD
         /// EN 16931 needs a VAT breakdown: one entry per tax type, category and rate of the lines,
         /// over the sum of their line totals.
         /// </summary>
+        /// <summary>
+        /// One VAT breakdown per tax of the lines; the document-level allowances and charges of
+        /// that tax lower or raise its basis.
+        /// </summary>
         private static IEnumerable<Tax> DeriveTaxes(InvoiceDescriptor d)
         {
             return d.TradeLineItems
-                .GroupBy(i => new { i.TaxType, i.TaxCategoryCode, i.TaxPercent })
+                .Select(i => (Type: i.TaxType, Category: i.TaxCategoryCode, Percent: i.TaxPercent, Amount: LineTotal(i)))
+                .Concat(d.TradeAllowanceCharges.Select(c => (Type: c.Tax.TypeCode, Category: c.Tax.CategoryCode, c.Tax.Percent, Amount: c.ChargeIndicator ? c.ActualAmount : -c.ActualAmount)))
+                .GroupBy(x => (x.Type, x.Category, x.Percent))
                 .Select(g =>
                 {
-                    var basis = g.Sum(LineTotal);
+                    var basis = g.Sum(x => x.Amount);
                     return new Tax
                     {
-                        TypeCode = g.Key.TaxType,
-                        CategoryCode = g.Key.TaxCategoryCode,
-                        Percent = g.Key.TaxPercent,
+                        TypeCode = g.Key.Type,
+                        CategoryCode = g.Key.Category,
+                        Percent = g.Key.Percent,
                         BasisAmount = basis,
-                        TaxAmount = Math.Round(basis * g.Key.TaxPercent / 100m, 2, MidpointRounding.AwayFromZero)
+                        TaxAmount = Math.Round(basis * g.Key.Percent / 100m, 2, MidpointRounding.AwayFromZero)
                     };
                 });
         }
