@@ -341,12 +341,8 @@ namespace s2industries.ZUGFeRD
         }
 
         /// <summary>
-        /// EN 16931 needs a VAT breakdown: one entry per tax type, category and rate of the lines,
-        /// over the sum of their line totals.
-        /// </summary>
-        /// <summary>
-        /// One VAT breakdown per tax of the lines; the document-level allowances and charges of
-        /// that tax lower or raise its basis.
+        /// EN 16931 needs a VAT breakdown: one entry per tax type, category and rate of the lines;
+        /// the document-level allowances and charges of that tax lower or raise its basis.
         /// </summary>
         private static IEnumerable<Tax> DeriveTaxes(InvoiceDescriptor d)
         {
