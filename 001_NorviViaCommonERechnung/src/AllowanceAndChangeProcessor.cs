@@ -40,12 +40,12 @@ namespace NorviVia.Common.ERechnung
             // 2.1
             var nachlass = invoice.zadm1;
             // A non-zero amount needs a text; when the logger does not throw, the method stops
-            // with (0, 0) and anything already added to the descriptor stays there.
+            // and returns the sums of what it has already added to the descriptor.
             if (Math.Abs(nachlass) != default
                 && invoice.zatext1.IsNullOrEmpty())
             {
                 _logger.LogError("Es muss ein Text für den ersten Nachlass erfasst werden.");
-                return (0,0);
+                return (totalDiscount, totalCharge);
             }
 
             // Negative amounts are allowances, positive amounts charges, and zero adds nothing;
@@ -69,7 +69,7 @@ namespace NorviVia.Common.ERechnung
                 && invoice.zatext2.IsNullOrEmpty())
             {
                 _logger.LogError("Es muss ein Text für den zweiten Nachlass erfasst werden.");
-                return (0,0);
+                return (totalDiscount, totalCharge);
             }
 
             switch (nachlass2)
@@ -90,7 +90,7 @@ namespace NorviVia.Common.ERechnung
                 && invoice.sitext.IsNullOrEmpty())
             {
                 _logger.LogError("Es muss ein Text für den ersten Sicherheitseinbehalt erfasst werden.");
-                return (0,0);
+                return (totalDiscount, totalCharge);
             }
 
             switch (si)
@@ -121,17 +121,16 @@ namespace NorviVia.Common.ERechnung
                 }
                 var discountsBrutto = allowance.TotalPrice;
 
-                // Advancing index here consumes every remaining discount item, so only the first
-                // item is ever treated as a header and all the others are applied against its
-                // TotalPrice.
-                while (index + 1 < allowances.Length)
+                // Advancing index here consumes the discount items up to the next "ZS" header,
+                // which starts the next group.
+                while (index + 1 < allowances.Length && allowances[index + 1].ItemType?.Trim() != "ZS")
                 {
                     var item = allowances[++index];
 
-                    // The sign of zuschlagp decides allowance or charge; zero counts as a charge
-                    // of 0.
+                    // The sign of the percentage zuschlagp decides allowance or charge; zero
+                    // counts as a charge of 0. The amount is that percentage of the header's base.
                     var isDiscount = item.zuschlagp < decimal.Zero;
-                    var positionNachlass = Math.Abs(item.zuschlagp);
+                    var positionNachlass = Math.Round(Math.Abs(discountsBrutto * item.zuschlagp) / 100m, 2, MidpointRounding.AwayFromZero);
                     var nachlassText = item.ktext;
 
                     if (nachlassText.IsNullOrEmpty())
@@ -139,9 +138,7 @@ namespace NorviVia.Common.ERechnung
                         _logger.LogError($"Es muss ein Text für den Positionsnachlass erfasst werden. (Posnr: {item.posnr})");
                     }
 
-                    // Per-item entries pass VatTotalBookingValue where the invoice-level entries
-                    // pass VatPercentage.
-                    desc.AddTradeAllowanceCharge(isDiscount, discountsBrutto, currencyCode, positionNachlass, nachlassText, taxType, taxCategory, invoice.VatTotalBookingValue);
+                    desc.AddTradeAllowanceCharge(isDiscount, discountsBrutto, currencyCode, positionNachlass, nachlassText, taxType, taxCategory, invoice.VatPercentage);
                     if (isDiscount)
                     {
                         totalDiscount += positionNachlass;

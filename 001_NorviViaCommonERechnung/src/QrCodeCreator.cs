@@ -65,9 +65,10 @@ namespace NorviVia.Common.ERechnung
                     // ECC level M still leaves enough redundancy for the 14% icon covering the
                     // centre.
                     using (var fs = new FileStream(swissKrezPath, FileMode.Open, FileAccess.Read, FileShare.Read))
+                    using (var icon = new Bitmap(fs))
                     using (var qrCode = new QRCoder.QRCode(new QRCodeGenerator().CreateQrCode(payload, QRCodeGenerator.ECCLevel.M)))
                     using (var imgBitmap = qrCode.GetGraphic(20, Color.Black, Color.White,
-                               new Bitmap(fs),
+                               icon,
                                iconSizePercent: 14,
                                iconBorderWidth: 1,
                                drawQuietZones: true  // Quiet Zones (leerer Rand um QR-Code herum, lt. ISO)

@@ -12,13 +12,13 @@ namespace NorviVia.Common.ERechnung
         /// </summary>
         public QuantityCodes GetUnitCode(InvoiceItem invoiceItem)
         {
-            // Throws if einheit is null.
-            if (Enum.TryParse<QuantityCodes>(invoiceItem.einheit.Trim(), out var codes))
+            // A missing einheit gives Unknown.
+            if (Enum.TryParse<QuantityCodes>(invoiceItem.einheit?.Trim(), out var codes))
             {
                 return codes;
             }
 
-            var unit = invoiceItem.einheit.Trim().ToLowerInvariant();
+            var unit = invoiceItem.einheit?.Trim().ToLowerInvariant() ?? string.Empty;
             switch (unit)
             {
                 case "woche" or "weeks" or "wochen" or "week":
@@ -38,7 +38,7 @@ namespace NorviVia.Common.ERechnung
                 case "m³":
                     return QuantityCodes.MTQ; // Kubikmeter
                 case "%":
-                    return QuantityCodes.NPR; // Percent
+                    return QuantityCodes.P1; // Percent
                 case "stgm" or "lfdm" or "m":
                     return QuantityCodes.MTR; // Meter
                 // The suffix checks come last so that exact aliases win; for example, a unit

@@ -95,9 +95,9 @@ namespace NorviVia.Common.ERechnung
             foreach (var rechnr in rechnrs)
             {
                 InvoiceDescriptor invoice = CreateInvoice(data, rechnr, checkTaxIdFields);
-                // GetTempFileName supplies a unique name, and only its extension is changed to
-                // .xml. The XML is written to that .xml path.
-                var file = Path.ChangeExtension(Path.GetTempFileName(), "xml");
+                // A random name in the temp folder, with the extension changed to .xml. The XML
+                // is written to that .xml path.
+                var file = Path.Combine(Path.GetTempPath(), Path.ChangeExtension(Path.GetRandomFileName(), "xml"));
                 var metadataHolder = CreateMetadata(invoice, metadata, Path.GetFullPath(file));
                 result.Add(metadataHolder);
             }
@@ -256,9 +256,9 @@ namespace NorviVia.Common.ERechnung
             }
 
             // '#' becomes a space, and the placeholder <<faellig>> is replaced by the due date in
-            // the current culture's short date format.
+            // the current culture's short date format. A missing text stays null.
             invoiceDescriptor.AddTradePaymentTerms(
-                invoice.PaymentTerm.Replace('#', ' ').Replace("<<faellig>>", invoice.DueDate.ToShortDateString()),
+                invoice.PaymentTerm?.Replace('#', ' ').Replace("<<faellig>>", invoice.DueDate.ToShortDateString()),
                 invoice.DueDate);
 
             if (invoice.ServiceStartDateSpecified)
@@ -577,9 +577,10 @@ namespace NorviVia.Common.ERechnung
                 desc.AddSellerTaxRegistration(sellerVatNum, TaxRegistrationSchemeID.FC);
             }
 
-            // The buyer's VA registration is always added, and its ustid is dereferenced without a
-            // check.
-            desc.AddBuyerTaxRegistration(buyer.ustid.Replace(" ", "").ToUpperInvariant(), TaxRegistrationSchemeID.VA);
+            if (buyer.ustid.IsNotNullOrEmpty())
+            {
+                desc.AddBuyerTaxRegistration(buyer.ustid.Replace(" ", "").ToUpperInvariant(), TaxRegistrationSchemeID.VA);
+            }
             if (buyer.steuernr.IsNotNullOrEmpty())
             {
                 desc.AddBuyerTaxRegistration(buyer.steuernr, TaxRegistrationSchemeID.FC);
@@ -588,13 +589,13 @@ namespace NorviVia.Common.ERechnung
 
         private string InvoiceItemName(InvoiceItem invoiceItem)
         {
-            // An empty short text is logged, and Trim is still called afterwards.
+            // An empty short text is logged; a missing one then gives a line without a name.
             if (string.IsNullOrEmpty(invoiceItem.ktext))
             {
-                _logger.LogError("Die Rechnungszeile " + invoiceItem.ItemNo + " (" + invoiceItem.lvpos.Trim() + ") enthält keinen Kurztext");
+                _logger.LogError("Die Rechnungszeile " + invoiceItem.ItemNo + " (" + invoiceItem.lvpos?.Trim() + ") enthält keinen Kurztext");
             }
 
-            return invoiceItem.ktext.Trim();
+            return invoiceItem.ktext?.Trim();
         }
 
         private string InvoiceItemDescription(InvoiceItem invoiceItem)

@@ -83,7 +83,7 @@ namespace s2industries.ZUGFeRD
         MTK,
         MTQ,
         MTR,
-        NPR, // number of pairs (NorviVia.Common.ERechnung maps "%" to it)
+        P1, // percent
         SET,
         WEE,
         ZZ // mutually defined

@@ -11,15 +11,15 @@ namespace NorviVia.Common.ERechnung.Tests
     public class RuleTests
     {
         /// <summary>Runs AllowanceAndChangeProcessor on amounts whose texts are set, but the one named.</summary>
-        private static (decimal Discounts, decimal Charges) Allowances(InvoiceDescriptor desc, int zadm1, int zadm2, int sinetto, string missingText = null) =>
+        private static (decimal Discounts, decimal Charges) Allowances(InvoiceDescriptor desc, int zadm1, int zadm2, int sinetto, string missingText = null, params InvoiceItem[] positions) =>
             new AllowanceAndChangeProcessor(new CurrencyCodeDetector(), new TaxInfoDetector(TestInvoice.Config()), TestInvoice.Config(), NullLogger.Instance)
                 .GetAndAddAllowanceAndCharge(new Invoice
                 {
-                    CurrencyKeyPrint = "EUR", steuerschl = "02", VatPercentage = 19, zanetto1 = 1000, zanetto2 = 2000, nettoa1 = 900,
+                    CurrencyKeyPrint = "EUR", steuerschl = "02", VatPercentage = 19, VatTotalBookingValue = 171, zanetto1 = 1000, zanetto2 = 2000, nettoa1 = 900,
                     zadm1 = zadm1, zadm2 = zadm2, sinetto = sinetto,
                     zatext1 = missingText == "zatext1" ? null : "Nachlass", zatext2 = missingText == "zatext2" ? null : "Aufschlag",
                     sitext = missingText == "sitext" ? null : "Einbehalt"
-                }, desc, new List<InvoiceItem>());
+                }, desc, positions);
 
         // Entries are written as "A" (allowance) or "C" (charge) with amount and basis.
         [Theory]
@@ -35,6 +35,22 @@ namespace NorviVia.Common.ERechnung.Tests
 
             Assert.Equal(((decimal)discounts, (decimal)charges), sums);
             Assert.Equal(entries, string.Join("|", desc.TradeAllowanceCharges.Select(c => $"{(c.ChargeIndicator ? "C" : "A")} {c.ActualAmount:0} {c.BasisAmount:0}")));
+        }
+
+        [Fact]
+        public void EachDiscountGroupTakesItsPercentagesOfItsOwnHeader()
+        {
+            var desc = InvoiceDescriptor.CreateInvoice("1", DateTime.Today, CurrencyCodes.EUR);
+            InvoiceItem Item(string type, decimal total, decimal percent, string text) =>
+                new InvoiceItem { IsDiscount = true, ItemType = type, TotalPrice = total, zuschlagp = percent, ktext = text };
+
+            var sums = Allowances(desc, 0, 0, 0, null,
+                Item("ZS", 1000, 0, "Zwischensumme"), Item("NL", 0, -10, "Rabatt"), Item("NL", 0, -2.5m, "Skonto"),
+                Item("ZS", 500, 0, "Zwischensumme"), Item("NL", 0, 5, "Zuschlag"));
+
+            Assert.Equal((125m, 25m), sums);
+            Assert.Equal("A 100.00 1000 19|A 25.00 1000 19|C 25.00 500 19",
+                string.Join("|", desc.TradeAllowanceCharges.Select(c => $"{(c.ChargeIndicator ? "C" : "A")} {c.ActualAmount:0.00} {c.BasisAmount:0} {c.Tax.Percent}")));
         }
 
         [Theory]
@@ -84,7 +100,7 @@ namespace NorviVia.Common.ERechnung.Tests
         [InlineData("Wochen", QuantityCodes.WEE)]
         [InlineData("Psch", QuantityCodes.SET)]
         [InlineData("m²", QuantityCodes.MTK)]
-        [InlineData("%", QuantityCodes.NPR)]
+        [InlineData("%", QuantityCodes.P1)]
         [InlineData("lfdm", QuantityCodes.MTR)]
         [InlineData("Arbeitstg", QuantityCodes.DAY)]
         [InlineData("Mietwo", QuantityCodes.WEE)]

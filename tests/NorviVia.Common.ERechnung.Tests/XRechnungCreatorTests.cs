@@ -37,8 +37,7 @@ namespace NorviVia.Common.ERechnung.Tests
 
         private readonly List<string> _files = new List<string>();
 
-        // 001 leaves GetTempFileName's empty .tmp beside each file it writes.
-        public void Dispose() => _files.ForEach(f => { File.Delete(f); File.Delete(Path.ChangeExtension(f, "tmp")); });
+        public void Dispose() => _files.ForEach(File.Delete);
 
         private static XRechnungCreator Creator(ERechnungConfig config = null) =>
             new XRechnungCreator(config ?? TestInvoice.Config(), NullLogger.Instance);
@@ -77,6 +76,19 @@ namespace NorviVia.Common.ERechnung.Tests
             // Derived from the lines alone, the breakdown would say 190.00; 001 copies the total in.
             Assert.Equal(xml[Sums + "TaxTotalAmount"], xml[Settlement + "ApplicableTradeTax/ram:CalculatedAmount"]);
             Assert.Equal("20240018", new Cii(files[1])[Id + "ID"]);
+        }
+
+        [Fact]
+        public void BuyerWithoutVatIdGetsOnlyItsTaxNumber()
+        {
+            var data = TestInvoice.Create();
+            var buyer = data.Addresses.First(a => a.AddressId == TestInvoice.BuyerId);
+            buyer.ustid = null;
+            buyer.steuernr = "27/111/22222";
+
+            var xml = new Cii(Create(data).Single());
+
+            Assert.Equal(new[] { "27/111/22222" }, xml.All("//ram:BuyerTradeParty/ram:SpecifiedTaxRegistration/ram:ID"));
         }
 
         [Fact]
@@ -135,10 +147,13 @@ namespace NorviVia.Common.ERechnung.Tests
         [InlineData("PaymentTerm", false, "Zahlungsbedingungen")]
         [InlineData("Belegdatum", false, "Belegdatum")]
         [InlineData("Belegdatum", true, null)]
+        [InlineData("PaymentTerm", true, null)]
+        [InlineData("ktext", true, null)]
         public void LoggedErrorEndsTheRunUnlessIgnoreError(string missing, bool ignoreError, string message)
         {
             var data = TestInvoice.Create();
             if (missing == "PaymentTerm") data.Head().PaymentTerm = null;
+            else if (missing == "ktext") data.InvoiceItems.First().ktext = null;
             else data.Head().belegdatumSpecified = false;
             var config = TestInvoice.Config(ignoreError);
 
