@@ -440,10 +440,10 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="adatum")]
         public string adatumInternal {
             get {
-                return this.adatumField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this.adatumFieldSpecified ? this.adatumField.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set {
-                this.adatumFieldSpecified = System.DateTime.TryParse(value, out this.adatumField);
+                this.adatumFieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this.adatumField);
             }
         }
         
@@ -473,10 +473,10 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="bdatum")]
         public string bdatumInternal {
             get {
-                return this.bdatumField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this.bdatumFieldSpecified ? this.bdatumField.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set {
-                this.bdatumFieldSpecified = System.DateTime.TryParse(value, out this.bdatumField);
+                this.bdatumFieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this.bdatumField);
             }
         }
         
@@ -946,10 +946,10 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="wksperrdat")]
         public string wksperrdatInternal {
             get {
-                return this.wksperrdatField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this.wksperrdatFieldSpecified ? this.wksperrdatField.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set {
-                this.wksperrdatFieldSpecified = System.DateTime.TryParse(value, out this.wksperrdatField);
+                this.wksperrdatFieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this.wksperrdatField);
             }
         }
         
@@ -990,10 +990,10 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="wkablauf")]
         public string wkablaufInternal {
             get {
-                return this.wkablaufField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this.wkablaufFieldSpecified ? this.wkablaufField.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set {
-                this.wkablaufFieldSpecified = System.DateTime.TryParse(value, out this.wkablaufField);
+                this.wkablaufFieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this.wkablaufField);
             }
         }
         
@@ -1023,10 +1023,10 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="lauftrag")]
         public string lauftragInternal {
             get {
-                return this.lauftragField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this.lauftragFieldSpecified ? this.lauftragField.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set {
-                this.lauftragFieldSpecified = System.DateTime.TryParse(value, out this.lauftragField);
+                this.lauftragFieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this.lauftragField);
             }
         }
         
@@ -1188,10 +1188,10 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="bondatum")]
         public string bondatumInternal {
             get {
-                return this.bondatumField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this.bondatumFieldSpecified ? this.bondatumField.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set {
-                this.bondatumFieldSpecified = System.DateTime.TryParse(value, out this.bondatumField);
+                this.bondatumFieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this.bondatumField);
             }
         }
         
@@ -1331,10 +1331,10 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="bonpruef")]
         public string bonpruefInternal {
             get {
-                return this.bonpruefField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this.bonpruefFieldSpecified ? this.bonpruefField.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set {
-                this.bonpruefFieldSpecified = System.DateTime.TryParse(value, out this.bonpruefField);
+                this.bonpruefFieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this.bonpruefField);
             }
         }
         
@@ -1386,10 +1386,10 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="liefersperrdat")]
         public string liefersperrdatInternal {
             get {
-                return this.liefersperrdatField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this.liefersperrdatFieldSpecified ? this.liefersperrdatField.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set {
-                this.liefersperrdatFieldSpecified = System.DateTime.TryParse(value, out this.liefersperrdatField);
+                this.liefersperrdatFieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this.liefersperrdatField);
             }
         }
         

@@ -274,10 +274,10 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="datum")]
         public string datumInternal {
             get {
-                return this.datumField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this.datumFieldSpecified ? this.datumField.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set {
-                this.datumFieldSpecified = System.DateTime.TryParse(value, out this.datumField);
+                this.datumFieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this.datumField);
             }
         }
 
@@ -304,10 +304,10 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="belegdatum")]
         public string belegdatumInternal {
             get {
-                return this._documentDateField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this.belegdatumFieldSpecified ? this._documentDateField.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set {
-                this.belegdatumFieldSpecified = System.DateTime.TryParse(value, out this._documentDateField);
+                this.belegdatumFieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this._documentDateField);
             }
         }
 
@@ -334,10 +334,10 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="begdatum")]
         public string begdatumInternal {
             get {
-                return this._serviceStartDateField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this._serviceStartDateFieldSpecified ? this._serviceStartDateField.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set {
-                this._serviceStartDateFieldSpecified = System.DateTime.TryParse(value, out this._serviceStartDateField);
+                this._serviceStartDateFieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this._serviceStartDateField);
             }
         }
 
@@ -364,10 +364,10 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="aufmdatum")]
         public string aufmdatumInternal {
             get {
-                return this._serviceEndDateField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this._serviceEndDateFieldSpecified ? this._serviceEndDateField.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set {
-                this._serviceEndDateFieldSpecified = System.DateTime.TryParse(value, out this._serviceEndDateField);
+                this._serviceEndDateFieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this._serviceEndDateField);
             }
         }
 
@@ -444,10 +444,10 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="faellig1")]
         public string faellig1Internal {
             get {
-                return this.faellig1Field.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this.faellig1FieldSpecified ? this.faellig1Field.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set {
-                this.faellig1FieldSpecified = System.DateTime.TryParse(value, out this.faellig1Field);
+                this.faellig1FieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this.faellig1Field);
             }
         }
 
@@ -474,10 +474,10 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="faellig2")]
         public string faellig2Internal {
             get {
-                return this.faellig2Field.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this.faellig2FieldSpecified ? this.faellig2Field.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set {
-                this.faellig2FieldSpecified = System.DateTime.TryParse(value, out this.faellig2Field);
+                this.faellig2FieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this.faellig2Field);
             }
         }
 
@@ -504,10 +504,10 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="faellig")]
         public string faelligInternal {
             get {
-                return this._dueDateField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this.faelligFieldSpecified ? this._dueDateField.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set {
-                this.faelligFieldSpecified = System.DateTime.TryParse(value, out this._dueDateField);
+                this.faelligFieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this._dueDateField);
             }
         }
 
@@ -1874,10 +1874,10 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="verbucht")]
         public string verbuchtInternal {
             get {
-                return this.verbuchtField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this.verbuchtFieldSpecified ? this.verbuchtField.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set {
-                this.verbuchtFieldSpecified = System.DateTime.TryParse(value, out this.verbuchtField);
+                this.verbuchtFieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this.verbuchtField);
             }
         }
 
@@ -2064,10 +2064,10 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="freigabe_dat")]
         public string freigabe_datInternal {
             get {
-                return this.freigabe_datField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this.freigabe_datFieldSpecified ? this.freigabe_datField.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set {
-                this.freigabe_datFieldSpecified = System.DateTime.TryParse(value, out this.freigabe_datField);
+                this.freigabe_datFieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this.freigabe_datField);
             }
         }
 
@@ -2164,10 +2164,10 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="fremdbelegsdatum")]
         public string fremdbelegsdatumInternal {
             get {
-                return this.fremdbelegsdatumField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this.fremdbelegsdatumFieldSpecified ? this.fremdbelegsdatumField.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set {
-                this.fremdbelegsdatumFieldSpecified = System.DateTime.TryParse(value, out this.fremdbelegsdatumField);
+                this.fremdbelegsdatumFieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this.fremdbelegsdatumField);
             }
         }
 

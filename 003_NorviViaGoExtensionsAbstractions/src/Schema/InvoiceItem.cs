@@ -571,10 +571,10 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema
         [XmlElement(Form = System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName = "vhvon")]
         public string vhvonInternal {
             get {
-                return this.vhvonField.ToString(CultureInfo.InvariantCulture);
+                return this.vhvonFieldSpecified ? this.vhvonField.ToString(CultureInfo.InvariantCulture) : null;
             }
             set {
-                this.vhvonFieldSpecified = DateTime.TryParse(value, out this.vhvonField);
+                this.vhvonFieldSpecified = DateTime.TryParse(value, CultureInfo.InvariantCulture, DateTimeStyles.None, out this.vhvonField);
             }
         }
 
@@ -601,10 +601,10 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema
         [XmlElement(Form = System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName = "vhbis")]
         public string vhbisInternal {
             get {
-                return this.vhbisField.ToString(CultureInfo.InvariantCulture);
+                return this.vhbisFieldSpecified ? this.vhbisField.ToString(CultureInfo.InvariantCulture) : null;
             }
             set {
-                this.vhbisFieldSpecified = DateTime.TryParse(value, out this.vhbisField);
+                this.vhbisFieldSpecified = DateTime.TryParse(value, CultureInfo.InvariantCulture, DateTimeStyles.None, out this.vhbisField);
             }
         }
 

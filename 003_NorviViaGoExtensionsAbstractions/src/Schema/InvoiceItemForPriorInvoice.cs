@@ -535,11 +535,11 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema {
         {
             get
             {
-                return this.vhvonField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this.vhvonFieldSpecified ? this.vhvonField.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set
             {
-                this.vhvonFieldSpecified = System.DateTime.TryParse(value, out this.vhvonField);
+                this.vhvonFieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this.vhvonField);
             }
         }
 
@@ -568,11 +568,11 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema {
         {
             get
             {
-                return this.vhbisField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this.vhbisFieldSpecified ? this.vhbisField.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set
             {
-                this.vhbisFieldSpecified = System.DateTime.TryParse(value, out this.vhbisField);
+                this.vhbisFieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this.vhbisField);
             }
         }
 

@@ -461,10 +461,10 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="von")]
         public string vonInternal {
             get {
-                return this.vonField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this.vonFieldSpecified ? this.vonField.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set {
-                this.vonFieldSpecified = System.DateTime.TryParse(value, out this.vonField);
+                this.vonFieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this.vonField);
             }
         }
         
@@ -491,10 +491,10 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="bis")]
         public string bisInternal {
             get {
-                return this.bisField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this.bisFieldSpecified ? this.bisField.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set {
-                this.bisFieldSpecified = System.DateTime.TryParse(value, out this.bisField);
+                this.bisFieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this.bisField);
             }
         }
         
@@ -521,10 +521,10 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="ertdat")]
         public string ertdatInternal {
             get {
-                return this.ertdatField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this.ertdatFieldSpecified ? this.ertdatField.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set {
-                this.ertdatFieldSpecified = System.DateTime.TryParse(value, out this.ertdatField);
+                this.ertdatFieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this.ertdatField);
             }
         }
         
@@ -551,10 +551,10 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="abrdatum")]
         public string abrdatumInternal {
             get {
-                return this.abrdatumField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this.abrdatumFieldSpecified ? this.abrdatumField.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set {
-                this.abrdatumFieldSpecified = System.DateTime.TryParse(value, out this.abrdatumField);
+                this.abrdatumFieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this.abrdatumField);
             }
         }
         
@@ -581,10 +581,10 @@ namespace NorviVia.Go.Extensions.Abstractions.Schema {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="bewert")]
         public string bewertInternal {
             get {
-                return this.bewertField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this.bewertFieldSpecified ? this.bewertField.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set {
-                this.bewertFieldSpecified = System.DateTime.TryParse(value, out this.bewertField);
+                this.bewertFieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this.bewertField);
             }
         }
         

@@ -122,11 +122,11 @@ namespace NorviVia.Erechnung.Schema
         {
             get
             {
-                return this.datumField.ToString(CultureInfo.InvariantCulture);
+                return this.datumFieldSpecified ? this.datumField.ToString(CultureInfo.InvariantCulture) : null;
             }
             set
             {
-                this.datumFieldSpecified = DateTime.TryParse(value, out this.datumField);
+                this.datumFieldSpecified = DateTime.TryParse(value, CultureInfo.InvariantCulture, DateTimeStyles.None, out this.datumField);
             }
         }
 
@@ -164,11 +164,11 @@ namespace NorviVia.Erechnung.Schema
         {
             get
             {
-                return this._documentDateField.ToString(CultureInfo.InvariantCulture);
+                return this.belegdatumFieldSpecified ? this._documentDateField.ToString(CultureInfo.InvariantCulture) : null;
             }
             set
             {
-                this.belegdatumFieldSpecified = DateTime.TryParse(value, out this._documentDateField);
+                this.belegdatumFieldSpecified = DateTime.TryParse(value, CultureInfo.InvariantCulture, DateTimeStyles.None, out this._documentDateField);
             }
         }
 
@@ -206,11 +206,11 @@ namespace NorviVia.Erechnung.Schema
         {
             get
             {
-                return this._serviceStartDateField.ToString(CultureInfo.InvariantCulture);
+                return this._serviceStartDateFieldSpecified ? this._serviceStartDateField.ToString(CultureInfo.InvariantCulture) : null;
             }
             set
             {
-                this._serviceStartDateFieldSpecified = DateTime.TryParse(value, out this._serviceStartDateField);
+                this._serviceStartDateFieldSpecified = DateTime.TryParse(value, CultureInfo.InvariantCulture, DateTimeStyles.None, out this._serviceStartDateField);
             }
         }
 
@@ -248,11 +248,11 @@ namespace NorviVia.Erechnung.Schema
         {
             get
             {
-                return this._serviceEndDateField.ToString(CultureInfo.InvariantCulture);
+                return this._serviceEndDateFieldSpecified ? this._serviceEndDateField.ToString(CultureInfo.InvariantCulture) : null;
             }
             set
             {
-                this._serviceEndDateFieldSpecified = DateTime.TryParse(value, out this._serviceEndDateField);
+                this._serviceEndDateFieldSpecified = DateTime.TryParse(value, CultureInfo.InvariantCulture, DateTimeStyles.None, out this._serviceEndDateField);
             }
         }
 
@@ -360,11 +360,11 @@ namespace NorviVia.Erechnung.Schema
         {
             get
             {
-                return this.faellig1Field.ToString(CultureInfo.InvariantCulture);
+                return this.faellig1FieldSpecified ? this.faellig1Field.ToString(CultureInfo.InvariantCulture) : null;
             }
             set
             {
-                this.faellig1FieldSpecified = DateTime.TryParse(value, out this.faellig1Field);
+                this.faellig1FieldSpecified = DateTime.TryParse(value, CultureInfo.InvariantCulture, DateTimeStyles.None, out this.faellig1Field);
             }
         }
 
@@ -402,11 +402,11 @@ namespace NorviVia.Erechnung.Schema
         {
             get
             {
-                return this.faellig2Field.ToString(CultureInfo.InvariantCulture);
+                return this.faellig2FieldSpecified ? this.faellig2Field.ToString(CultureInfo.InvariantCulture) : null;
             }
             set
             {
-                this.faellig2FieldSpecified = DateTime.TryParse(value, out this.faellig2Field);
+                this.faellig2FieldSpecified = DateTime.TryParse(value, CultureInfo.InvariantCulture, DateTimeStyles.None, out this.faellig2Field);
             }
         }
 
@@ -444,11 +444,11 @@ namespace NorviVia.Erechnung.Schema
         {
             get
             {
-                return this._dueDateField.ToString(CultureInfo.InvariantCulture);
+                return this.faelligFieldSpecified ? this._dueDateField.ToString(CultureInfo.InvariantCulture) : null;
             }
             set
             {
-                this.faelligFieldSpecified = DateTime.TryParse(value, out this._dueDateField);
+                this.faelligFieldSpecified = DateTime.TryParse(value, CultureInfo.InvariantCulture, DateTimeStyles.None, out this._dueDateField);
             }
         }
 
@@ -2362,11 +2362,11 @@ namespace NorviVia.Erechnung.Schema
         {
             get
             {
-                return this.verbuchtField.ToString(CultureInfo.InvariantCulture);
+                return this.verbuchtFieldSpecified ? this.verbuchtField.ToString(CultureInfo.InvariantCulture) : null;
             }
             set
             {
-                this.verbuchtFieldSpecified = DateTime.TryParse(value, out this.verbuchtField);
+                this.verbuchtFieldSpecified = DateTime.TryParse(value, CultureInfo.InvariantCulture, DateTimeStyles.None, out this.verbuchtField);
             }
         }
 
@@ -2628,11 +2628,11 @@ namespace NorviVia.Erechnung.Schema
         {
             get
             {
-                return this.freigabe_datField.ToString(CultureInfo.InvariantCulture);
+                return this.freigabe_datFieldSpecified ? this.freigabe_datField.ToString(CultureInfo.InvariantCulture) : null;
             }
             set
             {
-                this.freigabe_datFieldSpecified = DateTime.TryParse(value, out this.freigabe_datField);
+                this.freigabe_datFieldSpecified = DateTime.TryParse(value, CultureInfo.InvariantCulture, DateTimeStyles.None, out this.freigabe_datField);
             }
         }
 
@@ -2768,11 +2768,11 @@ namespace NorviVia.Erechnung.Schema
         {
             get
             {
-                return this.fremdbelegsdatumField.ToString(CultureInfo.InvariantCulture);
+                return this.fremdbelegsdatumFieldSpecified ? this.fremdbelegsdatumField.ToString(CultureInfo.InvariantCulture) : null;
             }
             set
             {
-                this.fremdbelegsdatumFieldSpecified = DateTime.TryParse(value, out this.fremdbelegsdatumField);
+                this.fremdbelegsdatumFieldSpecified = DateTime.TryParse(value, CultureInfo.InvariantCulture, DateTimeStyles.None, out this.fremdbelegsdatumField);
             }
         }
 

@@ -569,10 +569,10 @@ namespace NorviVia.Erechnung.Schema {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="vhvon")]
         public string vhvonInternal {
             get {
-                return this.vhvonField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this.vhvonFieldSpecified ? this.vhvonField.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set {
-                this.vhvonFieldSpecified = System.DateTime.TryParse(value, out this.vhvonField);
+                this.vhvonFieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this.vhvonField);
             }
         }
         
@@ -599,10 +599,10 @@ namespace NorviVia.Erechnung.Schema {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="vhbis")]
         public string vhbisInternal {
             get {
-                return this.vhbisField.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return this.vhbisFieldSpecified ? this.vhbisField.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
             }
             set {
-                this.vhbisFieldSpecified = System.DateTime.TryParse(value, out this.vhbisField);
+                this.vhbisFieldSpecified = System.DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this.vhbisField);
             }
         }
         
