@@ -113,7 +113,7 @@ namespace NorviVia.Erechnung
         }
 
         /// <summary>
-        /// Builds ErrorMessage from the caller's text, each distinct message of the inner-exception
+        /// Appends to ErrorMessage the caller's text, each distinct message of the inner-exception
         /// chain (indented), then the log path and version. A wrapper that repeats its inner
         /// message shows that message once.
         /// </summary>
@@ -139,7 +139,7 @@ namespace NorviVia.Erechnung
             message.AppendLine("  - LogFile: " + Path.Combine(GoExtensionsLogPath, LogFile));
             message.AppendLine("  - Version: " + ModuleVersion);
 
-            ErrorMessage = message.ToString();
+            ErrorMessage += message.ToString();
             // A failure while logging is swallowed, so error reporting itself never throws back to
             // the host.
             try
@@ -443,23 +443,38 @@ namespace NorviVia.Erechnung
         }
 
         /// <summary>
-        /// The file is read here, before AddDocumentsToMetadata enters its try block. With an empty
-        /// id, nothing extra is logged.
+        /// The file is read here, before AddDocumentsToMetadata enters its try block, so a read
+        /// error is handled here. With an empty id, nothing extra is logged.
         /// </summary>
         public bool AddDocumentToMetadata(string filename, DocumentType type, string id = null)
         {
-            Log($"Füge {type} {(id.IsNotNullOrEmpty() ? "mit ID" : "")}{id} ({filename}) " + "den aktuellen Metadaten hinzu.");
-            return AddDocumentsToMetadata(new[]
+            try
             {
-                new DocumentMetadata
+                Log($"Füge {type} {(id.IsNotNullOrEmpty() ? "mit ID" : "")}{id} ({filename}) " + "den aktuellen Metadaten hinzu.");
+                return AddDocumentsToMetadata(new[]
                 {
-                    Id = id,
-                    Type = type,
-                    FileName = Path.GetFileName(filename),
-                    Name = Path.GetFileNameWithoutExtension(filename),
-                    BinaryContent = File.ReadAllBytes(filename)
+                    new DocumentMetadata
+                    {
+                        Id = id,
+                        Type = type,
+                        FileName = Path.GetFileName(filename),
+                        Name = Path.GetFileNameWithoutExtension(filename),
+                        BinaryContent = File.ReadAllBytes(filename)
+                    }
+                });
+            }
+            catch (System.Exception ex)
+            {
+                if (EnterDebuggerOnError)
+                {
+                    Debugger.Launch();
                 }
-            });
+
+                ResetError();
+                HandleError("Fehler beim Hinzufügen von Anhängen", ex);
+            }
+
+            return false;
         }
 
         public bool AddDocumentsToMetadata(DocumentMetadata[] documents)

@@ -93,6 +93,9 @@ namespace NorviVia.Erechnung.Tests
             Assert.False(_module.CreateMetadata("<FoxProData><Invoice>", MetadataType.XRechnung));
             Assert.Contains("Fehler beim Erzeugen der Metadaten", _module.ErrorMessage);
 
+            Assert.False(_module.AddDocumentToMetadata(Path.Combine(Path.GetTempPath(), "fehlt.pdf"), DocumentType.AdditionalPdf));
+            Assert.Contains("Fehler beim Hinzufügen von Anhängen", _module.ErrorMessage);
+
             string referenz = null, infoZeile1 = null, infoZeile2 = null;
             Assert.False(_module.GenerateQrCode(ModuleFixture.SampleXml, QrCodeType.Standard, "qr.png", ref referenz, ref infoZeile1, ref infoZeile2));
             Assert.Contains("QrCodeType muss definiert werden.", _module.ErrorMessage);

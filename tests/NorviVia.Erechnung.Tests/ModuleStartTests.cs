@@ -25,6 +25,7 @@ namespace NorviVia.Erechnung.Tests
                 "FoxProFehlerIgnorieren=true",
                 "TaxMap_77=VAT,S",
                 "UstIdHotfixFuerKundenAddressIds=1001,1002",
+                "LogFileName=Erst.log",
                 "LogFileName=Test.log");
 
             Assert.False(module.HasErrors(), module.ErrorMessage);

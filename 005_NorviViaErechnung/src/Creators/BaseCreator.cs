@@ -35,17 +35,20 @@ namespace NorviVia.Erechnung.Creators
             }
 
             // The text is round-tripped through a temp file in the working directory so the
-            // serializer reads it with the given encoding; if deserializing throws, the file is
-            // left behind.
+            // serializer reads it with the given encoding; the file is deleted even if
+            // deserializing throws.
             var invoiceFileName = Path.GetRandomFileName();
 
             File.WriteAllText(invoiceFileName, invoiceXml, encoding);
 
-            var result = DeserializeFoxProXmlFile(invoiceFileName);
-
-            File.Delete(invoiceFileName);
-
-            return result;
+            try
+            {
+                return DeserializeFoxProXmlFile(invoiceFileName);
+            }
+            finally
+            {
+                File.Delete(invoiceFileName);
+            }
         }
 
         private FoxProData DeserializeFoxProXmlFile(string invoiceFileName)

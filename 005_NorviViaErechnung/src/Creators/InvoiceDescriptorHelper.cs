@@ -39,9 +39,10 @@ namespace NorviVia.Erechnung.Creators
                 desc.AddSellerTaxRegistration(sellerFiscalId, TaxRegistrationSchemeID.FC);
             }
 
-            // The buyer VAT ID is always added and has no empty check, so a null ustid throws
-            // here.
-            desc.AddBuyerTaxRegistration(buyer.ustid.Replace(" ", "").ToUpperInvariant(), TaxRegistrationSchemeID.VA);
+            if (buyer.ustid.IsNotNullOrEmpty())
+            {
+                desc.AddBuyerTaxRegistration(buyer.ustid.Replace(" ", "").ToUpperInvariant(), TaxRegistrationSchemeID.VA);
+            }
             if (buyer.steuernr.IsNotNullOrEmpty())
             {
                 desc.AddBuyerTaxRegistration(buyer.steuernr, TaxRegistrationSchemeID.FC);

@@ -195,9 +195,9 @@ namespace NorviVia.Erechnung.Creators
 			}
 
 			// Every '#' becomes a space, and "<<faellig>>" is replaced by the due date in the
-			// current culture's short date format. A null PaymentTerm throws here if the error
+			// current culture's short date format. A null PaymentTerm stays null if the error
 			// handler returned.
-			descriptor.SetTradePaymentTerms(invoice.PaymentTerm.Replace('#',' ').Replace("<<faellig>>", invoice.DueDate.ToShortDateString()), invoice.DueDate);
+			descriptor.SetTradePaymentTerms(invoice.PaymentTerm?.Replace('#',' ').Replace("<<faellig>>", invoice.DueDate.ToShortDateString()), invoice.DueDate);
 
 			if (invoice.ServiceStartDateSpecified)
 			{
@@ -229,17 +229,13 @@ namespace NorviVia.Erechnung.Creators
 					taxPercent: invoice.VatPercentage,
 					sellerAssignedID: rechnr.ToString(CultureInfo.InvariantCulture)).LineTotalAmount = preliminaryPaymentsAmount;
 
-				// A tax breakdown is only added for standard-rated invoices. Other categories get
-				// no header tax entry here.
-				if (invoice.TaxCategory == TaxCategoryCodes.S)
-				{
-					descriptor.AddApplicableTradeTax(
-						invoice.NetTotalBookingValue,
-						invoice.VatPercentage,
-						invoice.TaxType,
-						invoice.TaxCategory,
-						0);
-				}
+				// The header tax breakdown is added for every tax category.
+				descriptor.AddApplicableTradeTax(
+					invoice.NetTotalBookingValue,
+					invoice.VatPercentage,
+					invoice.TaxType,
+					invoice.TaxCategory,
+					0);
 
 				// Wichtig: Die Summenfelder müssen mit Werten gefüllt werden!
 				descriptor.SetTotals(new decimal?(invoice.NetTotalBookingValue),
@@ -315,10 +311,7 @@ namespace NorviVia.Erechnung.Creators
 				(decimal allowanceAmount, decimal chargeAmount) = invoice.GetAndAddAllowanceAndCharge(descriptor, invoiceItems);
 
 				// Wenn diese beiden Zeilen nicht gesetzt werden, fehlt die Steuer-Info für den Gesamtbetrag!
-				if (invoice.TaxCategory == TaxCategoryCodes.S)
-				{
-					descriptor.AddApplicableTradeTax(invoice.TaxBasisAmount, invoice.VatPercentage, invoice.TaxType, invoice.TaxCategory, 0);
-				}
+				descriptor.AddApplicableTradeTax(invoice.TaxBasisAmount, invoice.VatPercentage, invoice.TaxType, invoice.TaxCategory, 0);
 
 				// The name suggests a basis amount, but the value holds the invoice's total tax
 				// amount.

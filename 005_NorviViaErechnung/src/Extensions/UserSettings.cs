@@ -51,11 +51,13 @@ namespace NorviVia.Erechnung.Extensions
                 }
             }
 
-            // Datei einlesen und auf Key=Value-Einträge prüfen
+            // Datei einlesen und auf Key=Value-Einträge prüfen; the value is everything after the
+            // first '=', and a key given twice takes its last value.
             var iniFileData = File.ReadAllLines(fileNamePfad)
                 .Where(line => line.Contains("="))
-                .Select(line => line.Split('='))
-                .ToDictionary(single => single[0], single => single[1]);
+                .Select(line => line.Split(new[] { '=' }, 2))
+                .GroupBy(single => single[0])
+                .ToDictionary(group => group.Key, group => group.Last()[1]);
 
             // Einträge prüfen
             foreach (var entry in iniFileData)

@@ -3268,7 +3268,7 @@ namespace NorviVia.Erechnung.Schema
                 }
                 if(!Enum.TryParse(CurrencyKeyPrint.Trim(), out CurrencyCodes curr))
                 {
-                    return default(CurrencyCodes);
+                    return CurrencyCodes.Unknown;
                 }
                 return curr;
             }
@@ -3437,7 +3437,7 @@ namespace NorviVia.Erechnung.Schema
                 if(this.zatext1.IsNullOrEmpty())
                 {
                     Main.HandleFoxProError($"Es muss ein Text für den ersten Nachlass erfasst werden.");
-                    return (0m, 0m);
+                    return (totalAllowance, totalCharge);
                 }
             }
             switch(nachlass1)
@@ -3458,7 +3458,7 @@ namespace NorviVia.Erechnung.Schema
                 if(this.zatext2.IsNullOrEmpty())
                 {
                     Main.HandleFoxProError($"Es muss ein Text für den zweiten Nachlass erfasst werden.");
-                    return (0m, 0m);
+                    return (totalAllowance, totalCharge);
                 }
             }
             switch (nachlass2)
@@ -3479,7 +3479,7 @@ namespace NorviVia.Erechnung.Schema
                 if(this.sitext.IsNullOrEmpty())
                 {
                     Main.HandleFoxProError($"Es muss ein Text für den ersten Sicherheitseinbehalt erfasst werden.");
-                    return (0m, 0m);
+                    return (totalAllowance, totalCharge);
                 }
             }
             switch(sicherheitsEinbehalt)
@@ -3507,18 +3507,18 @@ namespace NorviVia.Erechnung.Schema
 
                 var bookingBasis = discounted.TotalPrice;
                 
-                while (i + 1 < nachlassPositions.Length)
+                while (i + 1 < nachlassPositions.Length && nachlassPositions[i + 1].ItemType?.Trim() != "ZS")
                 {
                     var nachlassPosition = nachlassPositions[++i];
                     bool isAllowance = nachlassPosition.zuschlagp < 0;
-                    decimal amount = Math.Abs(nachlassPosition.zuschlagp);
+                    decimal amount = Math.Round(Math.Abs(bookingBasis * nachlassPosition.zuschlagp) / 100m, 2, MidpointRounding.AwayFromZero);
                     string reasonText = nachlassPosition.ktext;
                     
                     if(reasonText.IsNullOrEmpty())
                     {
                         Main.HandleFoxProError($"Es muss ein Text für den Positionsnachlass erfasst werden. (Posnr: {nachlassPosition.posnr})");
                     }
-                    desc.AddTradeAllowanceCharge(isAllowance, bookingBasis, Currency, amount, reasonText, TaxType, TaxCategory, this.VatTotalBookingValue);
+                    desc.AddTradeAllowanceCharge(isAllowance, bookingBasis, Currency, amount, reasonText, TaxType, TaxCategory, this.VatPercentage);
                     
                     if (isAllowance)
                     {

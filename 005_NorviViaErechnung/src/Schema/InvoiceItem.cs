@@ -842,10 +842,10 @@ namespace NorviVia.Erechnung.Schema {
             {
                 if (ktext.IsNullOrEmpty())
                 {
-                    Main.HandleFoxProError("Die Rechnungszeile " + ItemNo + " (" + lvpos.Trim() + ") enthält keinen Kurztext", null);
+                    Main.HandleFoxProError("Die Rechnungszeile " + ItemNo + " (" + lvpos?.Trim() + ") enthält keinen Kurztext", null);
                 }
 
-                return ktext.Trim();
+                return ktext?.Trim();
             }
         }
 
@@ -866,12 +866,12 @@ namespace NorviVia.Erechnung.Schema {
         {
             get
             {
-                if (Enum.TryParse(einheit.Trim(), out QuantityCodes qc))
+                if (Enum.TryParse(einheit?.Trim(), out QuantityCodes qc))
                 {
                     return qc;
                 }
 
-                var einheitLowerCase = einheit.Trim().ToLowerInvariant();
+                var einheitLowerCase = einheit?.Trim().ToLowerInvariant() ?? string.Empty;
                 switch (einheitLowerCase)
                 {
                     case "woche":

@@ -31,10 +31,14 @@ namespace NorviVia.Erechnung.Serializer
             var tempInputFile = Path.GetTempFileName();
             File.WriteAllText(tempInputFile, invoiceXml, encoding);
 
-            var invoice = DeserializeFoxProXmlFile(tempInputFile);
-            File.Delete(tempInputFile);
-
-            return invoice;
+            try
+            {
+                return DeserializeFoxProXmlFile(tempInputFile);
+            }
+            finally
+            {
+                File.Delete(tempInputFile);
+            }
         }
 
         private static EInvoiceData DeserializeFoxProXmlFile(string invoiceFileName)

@@ -90,11 +90,11 @@ namespace NorviVia.Erechnung.Services
                             string failureResponseBody = responseReader.ReadToEnd();
                             // A non-success body is expected to be ServerError JSON and becomes a
                             // ServerException. ServerException is not a JsonException, so it
-                            // passes this catch. A body that is not JSON becomes a generic
-                            // exception with the status and raw body.
+                            // passes this catch. A body that is not JSON, or is empty, becomes a
+                            // generic exception with the status and raw body.
                             try
                             {
-                                var error = JsonConvert.DeserializeObject<ServerError>(failureResponseBody);
+                                var error = JsonConvert.DeserializeObject<ServerError>(failureResponseBody) ?? throw new JsonSerializationException("Empty error response");
                                 throw new ServerException(error.Message, error.StackTrace);
                             }
                             catch (JsonException)
@@ -108,12 +108,12 @@ namespace NorviVia.Erechnung.Services
         }
 
         /// <summary>
-        /// Returns at once if the helper is already running. The port is the only command-line
+        /// Returns at once if the helper is already running; one that has exited is started again. The port is the only command-line
         /// argument, and stderr is forwarded to the log line by line.
         /// </summary>
         public static void RunExtensionsService(Action<string, Exception> log)
         {
-            if (_extensionServiceProcess != null)
+            if (_extensionServiceProcess?.HasExited == false)
             {
                 return;
             }
