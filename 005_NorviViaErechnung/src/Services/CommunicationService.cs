@@ -108,8 +108,9 @@ namespace NorviVia.Erechnung.Services
         }
 
         /// <summary>
-        /// Returns at once if the helper is already running; one that has exited is started again. The port is the only command-line
-        /// argument, and stderr is forwarded to the log line by line.
+        /// Returns at once if the helper is already running; one that has exited is started again.
+        /// The port is the only command-line argument, and stderr is forwarded to the log line by
+        /// line.
         /// </summary>
         public static void RunExtensionsService(Action<string, Exception> log)
         {
