@@ -56,15 +56,15 @@ namespace NorviVia.Common.ERechnung
                 case QrCodeType.SwissQrCode:
                     // The Swiss QR bill needs the Swiss cross in the centre, loaded from the
                     // application directory.
-                    var swissKrezPath = Path.Combine(AppContext.BaseDirectory, "QrImages", "CH-Kreuz_7mm.png");
-                    if (!File.Exists(swissKrezPath))
+                    var swissCrossPath = Path.Combine(AppContext.BaseDirectory, "QrImages", "CH-Kreuz_7mm.png");
+                    if (!File.Exists(swissCrossPath))
                     {
                         throw new FileNotFoundException("Das Bild \"CH-Kreuz_7mm.png\" konnte nicht gefunden werden.");
                     }
 
                     // ECC level M still leaves enough redundancy for the 14% icon covering the
                     // centre.
-                    using (var fs = new FileStream(swissKrezPath, FileMode.Open, FileAccess.Read, FileShare.Read))
+                    using (var fs = new FileStream(swissCrossPath, FileMode.Open, FileAccess.Read, FileShare.Read))
                     using (var icon = new Bitmap(fs))
                     using (var qrCode = new QRCoder.QRCode(new QRCodeGenerator().CreateQrCode(payload, QRCodeGenerator.ECCLevel.M)))
                     using (var imgBitmap = qrCode.GetGraphic(20, Color.Black, Color.White,

@@ -14,16 +14,16 @@ public sealed class TaxInfoDetector
     {
         _config = config;
     }
-    public TaxTypes TaxType(Invoice self)
+    public TaxTypes TaxType(Invoice invoice)
     {
-        var taxMap = TryGetTaxMap(self.steuerschl);
+        var taxMap = TryGetTaxMap(invoice.steuerschl);
         // An unmapped key falls back to the enum's default member rather than failing.
         return taxMap.TaxType ?? default;
     }
 
-    public TaxCategoryCodes TaxCategory(Invoice self)
+    public TaxCategoryCodes TaxCategory(Invoice invoice)
     {
-        var taxMap = TryGetTaxMap(self.steuerschl);
+        var taxMap = TryGetTaxMap(invoice.steuerschl);
         return taxMap.TaxCategory ?? default;
     }
 

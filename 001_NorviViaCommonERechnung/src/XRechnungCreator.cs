@@ -22,7 +22,7 @@ namespace NorviVia.Common.ERechnung
         private readonly CurrencyCodeDetector _currencyCodeDetector;
         private readonly CountryCodeDetector _countryCodeDetector;
         private readonly QuantityCodeDetector _quantityCodeDetector;
-        private readonly AllowanceAndChangeProcessor _allowanceAndChangeProcessor;
+        private readonly AllowanceAndChargeProcessor _allowanceAndChargeProcessor;
         private readonly AddressDetector _addressDetector;
         private readonly TaxInfoDetector _taxInfoDetector;
         private readonly ERechnungConfig _config;
@@ -42,7 +42,7 @@ namespace NorviVia.Common.ERechnung
             _quantityCodeDetector = new QuantityCodeDetector();
             _countryCodeDetector = new CountryCodeDetector(config, logger);
             _taxInfoDetector = new TaxInfoDetector(config);
-            _allowanceAndChangeProcessor = new AllowanceAndChangeProcessor(_currencyCodeDetector, _taxInfoDetector, config, logger);
+            _allowanceAndChargeProcessor = new AllowanceAndChargeProcessor(_currencyCodeDetector, _taxInfoDetector, config, logger);
             _addressDetector = new AddressDetector(config, logger);
             _config = config;
             _logger = new StrictFoxProLogger(logger, config);
@@ -56,7 +56,7 @@ namespace NorviVia.Common.ERechnung
             CountryCodeDetector countryCodeDetector,
             QuantityCodeDetector quantityCodeDetector,
             TaxInfoDetector taxInfoDetector,
-            AllowanceAndChangeProcessor allowanceAndChangeProcessor,
+            AllowanceAndChargeProcessor allowanceAndChargeProcessor,
             AddressDetector addressDetector,
             ERechnungConfig config,
             ILogger logger)
@@ -64,7 +64,7 @@ namespace NorviVia.Common.ERechnung
             _currencyCodeDetector = currencyCodeDetector;
             _countryCodeDetector = countryCodeDetector;
             _quantityCodeDetector = quantityCodeDetector;
-            _allowanceAndChangeProcessor = allowanceAndChangeProcessor;
+            _allowanceAndChargeProcessor = allowanceAndChargeProcessor;
             _addressDetector = addressDetector;
             _taxInfoDetector = taxInfoDetector;
             _config = config;
@@ -230,12 +230,12 @@ namespace NorviVia.Common.ERechnung
             BankAccount bankAccount = document.BankAccounts.FirstOrDefault();
             // The bank chosen on the invoice wins. Each field falls back to the seller address on
             // its own, and only when it is null, not when it is empty.
-            string ibank = bankAccount?.InternationalBankAccountNo ?? seller.Internationalbankaccountno;
+            string iban = bankAccount?.InternationalBankAccountNo ?? seller.Internationalbankaccountno;
             string bic = bankAccount?.BankIdentifierCode ?? seller.Bankidentifiercode;
             string bankName = bankAccount?.BankName ?? seller.BankName;
             // A missing IBAN or BIC is only logged. The payment means are still written with
             // whatever values were found.
-            if (bic.IsNullOrEmpty() || ibank.IsNullOrEmpty())
+            if (bic.IsNullOrEmpty() || iban.IsNullOrEmpty())
             {
                 if (bankAccount == null)
                 {
@@ -248,7 +248,7 @@ namespace NorviVia.Common.ERechnung
             }
 
             invoiceDescriptor.SetPaymentMeans(PaymentMeansTypeCodes.SEPACreditTransfer, $"Zahlung per SEPA Überweisung.");
-            invoiceDescriptor.AddCreditorFinancialAccount(ibank, bic: bic, bankName: bankName);
+            invoiceDescriptor.AddCreditorFinancialAccount(iban, bic: bic, bankName: bankName);
 
             if (invoice.PaymentTerm.IsNullOrEmpty())
             {
@@ -276,10 +276,7 @@ namespace NorviVia.Common.ERechnung
             // zero.
             if (_config.AbschlagsRechnungenInEinerSumme && invoice.GetIstAbschlagsrechnung())
             {
-                int allowanceCount = 0;
-                int changeCount = 0;
                 decimal netTotalBookingValue = invoice.NetTotalBookingValue;
-                string number = rechnr.ToString(CultureInfo.InvariantCulture);
                 invoiceDescriptor.AddTradeLineItem(
                         name: invoice.GetReference() + " - in einer Summe",
                         netUnitPrice: netTotalBookingValue,
@@ -289,7 +286,7 @@ namespace NorviVia.Common.ERechnung
                         taxType: taxType,
                         taxCategoryCode: taxCategoryCode,
                         taxPercent: invoice.VatPercentage,
-                        sellerAssignedID: number
+                        sellerAssignedID: rechnr.ToString(CultureInfo.InvariantCulture)
                     ).LineTotalAmount = netTotalBookingValue;
 
                 // The tax breakdown is added explicitly here only for reverse charge.
@@ -307,8 +304,8 @@ namespace NorviVia.Common.ERechnung
                 // gross values, with nothing prepaid.
                 invoiceDescriptor.SetTotals(
                     lineTotalAmount: invoice.NetTotalBookingValue,
-                    chargeTotalAmount: changeCount,
-                    allowanceTotalAmount: allowanceCount,
+                    chargeTotalAmount: 0m,
+                    allowanceTotalAmount: 0m,
                     taxBasisAmount: invoice.NetTotalBookingValue, //Total without VAT
                     taxTotalAmount: invoice.VatTotalBookingValue, //total VAT amount
                     grandTotalAmount: invoice.GrossTotalBookingValue, //total with VAT
@@ -372,8 +369,8 @@ namespace NorviVia.Common.ERechnung
                     }
                 }
 
-                // The counts returned here become the charge and allowance totals.
-                var (allowanceCount, changeCount) = _allowanceAndChangeProcessor.GetAndAddAllowanceAndCharge(invoice, invoiceDescriptor, positionen);
+                // The sums returned here become the charge and allowance totals.
+                var (allowanceTotal, chargeTotal) = _allowanceAndChargeProcessor.GetAndAddAllowanceAndCharge(invoice, invoiceDescriptor, positionen);
 
                 if (taxCategoryCode == TaxCategoryCodes.Reverse_Charge)
                 {
@@ -394,8 +391,8 @@ namespace NorviVia.Common.ERechnung
                 var taxTotalAmount = invoice.GetTaxTotalAmount() - vatTotal;
                 invoiceDescriptor.SetTotals(
                     lineTotalAmount: invoice.GetLineTotalAmount(), //nettobtrag alle rechnungspositionen 
-                    chargeTotalAmount: changeCount,
-                    allowanceTotalAmount: allowanceCount,
+                    chargeTotalAmount: chargeTotal,
+                    allowanceTotalAmount: allowanceTotal,
                     taxBasisAmount: invoice.GetTaxBasisAmount(), //Total without VAT
                     taxTotalAmount: vatTotal, //total security deposit --- Umsatzsteuer auf die Sicherheitsleistung
                     grandTotalAmount: taxBasisAmount, //total basis of the tax

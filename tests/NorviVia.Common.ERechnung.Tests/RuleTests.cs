@@ -9,9 +9,9 @@ namespace NorviVia.Common.ERechnung.Tests
 {
     public class RuleTests
     {
-        /// <summary>Runs AllowanceAndChangeProcessor on amounts whose texts are set, but the one named.</summary>
+        /// <summary>Runs AllowanceAndChargeProcessor on amounts whose texts are set, but the one named.</summary>
         private static (decimal Discounts, decimal Charges) Allowances(InvoiceDescriptor desc, int zadm1, int zadm2, int sinetto, string missingText = null, params InvoiceItem[] positions) =>
-            new AllowanceAndChangeProcessor(new CurrencyCodeDetector(), new TaxInfoDetector(TestInvoice.Config()), TestInvoice.Config(), NullLogger.Instance)
+            new AllowanceAndChargeProcessor(new CurrencyCodeDetector(), new TaxInfoDetector(TestInvoice.Config()), TestInvoice.Config(), NullLogger.Instance)
                 .GetAndAddAllowanceAndCharge(new Invoice
                 {
                     CurrencyKeyPrint = "EUR", steuerschl = "02", VatPercentage = 19, VatTotalBookingValue = 171, zanetto1 = 1000, zanetto2 = 2000, nettoa1 = 900,

@@ -13,13 +13,13 @@ namespace NorviVia.Common.ERechnung
     /// Collects invoice-level and per-item allowances and charges into the descriptor and returns
     /// their sums; both sums are always non-negative.
     /// </summary>
-    public sealed class AllowanceAndChangeProcessor
+    public sealed class AllowanceAndChargeProcessor
     {
         private readonly CurrencyCodeDetector _currencyCodeDetector;
         private readonly TaxInfoDetector _taxInfoDetector;
         private readonly ILogger _logger;
 
-        public AllowanceAndChangeProcessor(CurrencyCodeDetector currencyCodeDetector, TaxInfoDetector taxInfoDetector, ERechnungConfig config, ILogger logger)
+        public AllowanceAndChargeProcessor(CurrencyCodeDetector currencyCodeDetector, TaxInfoDetector taxInfoDetector, ERechnungConfig config, ILogger logger)
         {
             _currencyCodeDetector = currencyCodeDetector;
             _taxInfoDetector = taxInfoDetector;
@@ -29,7 +29,7 @@ namespace NorviVia.Common.ERechnung
         /// <summary>
         /// Gibt die Nachlässe und Aufschläge als Tupel zurück. Zuerst die Summe der Nachlässe, danach die der Aufschläge.
         /// </summary>
-        public (decimal discounts, decimal changes) GetAndAddAllowanceAndCharge(Invoice invoice, InvoiceDescriptor desc, IEnumerable<InvoiceItem> positions)
+        public (decimal discounts, decimal charges) GetAndAddAllowanceAndCharge(Invoice invoice, InvoiceDescriptor desc, IEnumerable<InvoiceItem> positions)
         {
             var totalDiscount = 0m;
             var totalCharge = 0m;
