@@ -73,7 +73,7 @@ namespace NorviVia.Common.ERechnung.Tests
             Assert.Equal(new[] { "HUR", "WEE" }, xml.All("//ram:BilledQuantity/@unitCode"));
             Assert.Equal(new[] { "1000.00", "100.00", "900.00", "171.00", "1071.00", "1071.00" },
                 new[] { "LineTotalAmount", "AllowanceTotalAmount", "TaxBasisTotalAmount", "TaxTotalAmount", "GrandTotalAmount", "DuePayableAmount" }.Select(s => xml[Sums + s]));
-            // Derived from the lines alone, the breakdown would say 190.00; 001 copies the total in.
+            // Derived from the lines alone, the breakdown would say 190.00; XRechnungCreator copies the total in.
             Assert.Equal(xml[Sums + "TaxTotalAmount"], xml[Settlement + "ApplicableTradeTax/ram:CalculatedAmount"]);
             Assert.Equal("20240018", new Cii(files[1])[Id + "ID"]);
         }

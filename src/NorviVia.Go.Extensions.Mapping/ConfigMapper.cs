@@ -4,14 +4,14 @@ using Riok.Mapperly.Abstractions;
 
 namespace NorviVia.Go.Extensions.Mapping
 {
-    [Mapper()]
+    [Mapper]
     public static partial class ConfigMapper
     {
         /// <summary>
         /// FoxProFehlerIgnorieren has no same-named target, so Mapperly needs this explicit pairing
         /// to fill IgnoreError; other properties map by matching name.
         /// </summary>
-        [MapProperty(nameof(NorviVia.Go.Extensions.Abstractions.Config.Settings.FoxProFehlerIgnorieren), nameof(ERechnungConfig.IgnoreError))]
-        public static partial ERechnungConfig? MapConfig(this NorviVia.Go.Extensions.Abstractions.Config.Settings? userSettings);
+        [MapProperty(nameof(Settings.FoxProFehlerIgnorieren), nameof(ERechnungConfig.IgnoreError))]
+        public static partial ERechnungConfig? MapConfig(this Settings? userSettings);
     }
 }
