@@ -1,5 +1,3 @@
-using NorviVia.Common.ERechnung.Abstractions.Schema;
-
 namespace NorviVia.Common.ERechnung.Abstractions;
 
 /// <summary>

@@ -1,8 +1,8 @@
 namespace NorviVia.Common.ERechnung.Abstractions.Schema;
 
 /// <summary>
-/// Customer address record. It is read and written through XmlSerializer, so property names are the
-/// element names.
+/// Customer address record. Mapperly fills it by property name from the host's Address class, and it
+/// travels as JSON to the helper, so the property names must stay.
 /// </summary>
 public class Address
 {

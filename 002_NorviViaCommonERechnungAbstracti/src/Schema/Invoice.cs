@@ -3,9 +3,8 @@ using NorviVia.Common.ERechnung.Abstractions.Extensions;
 namespace NorviVia.Common.ERechnung.Abstractions.Schema;
 
 /// <summary>
-/// Invoice header with totals and deduction options. Date fields come in threes: XmlSerializer
-/// skips the DateTime and its Specified flag, so only the string ...Internal property is written
-/// and read.
+/// Invoice header with totals and deduction options. Date fields come in threes, as in the host's
+/// XML class: the string ...Internal form, the DateTime and its Specified flag.
 /// </summary>
 public class Invoice
 {
@@ -594,10 +593,6 @@ public class Invoice
     /// <remarks/>
     public decimal rech_faktor { get; set; }
 
-    /// <summary>
-    /// These fields have no comment of their own in the serialized model; the names are used as
-    /// they stand.
-    /// </summary>
     public string? klkz { get; set; }
 
     public decimal banknr { get; set; }
@@ -606,9 +601,7 @@ public class Invoice
 
     public string? freigabe_datInternal { get; set; }
 
-    /// <summary>
-    /// Excluded from XML; the value travels in freigabe_datInternal.
-    /// </summary>
+    /// <remarks/>
     [System.Xml.Serialization.XmlIgnoreAttribute()]
     public DateTime freigabe_dat { get; set; }
 
@@ -668,7 +661,7 @@ public class Invoice
     /// calls below throw KeyNotFoundException. Because the field is public and static, any change
     /// is seen by every invoice.
     /// </summary>
-    public static Dictionary<decimal, (Abzug, Abzug, Abzug)> AbzugMap = new()
+    public static Dictionary<decimal, (Abzug SicherheitseinbehaltTyp, Abzug VorherigeAbschlagsrechnungTyp, Abzug VorherigeAbschlagszahlung)> AbzugMap = new()
     {
         { 1, (Abzug.Brutto, Abzug.Brutto, Abzug.Brutto) },
         { 2, (Abzug.Netto,  Abzug.Brutto, Abzug.Brutto) },
@@ -725,17 +718,17 @@ public class Invoice
     /// Retention is Netto only for aznb 1 to 4 mapped that way. For example, aznb 1 gives false
     /// here and true in GetSicherheitseinbehaltBrutto.
     /// </summary>
-    public bool GetSicherheitseinbehaltNetto() => AbzugMap[aznb].Item1 == Abzug.Netto;
+    public bool GetSicherheitseinbehaltNetto() => AbzugMap[aznb].SicherheitseinbehaltTyp == Abzug.Netto;
 
-    public bool GetVorherigeAbschlagsrechnungenNetto() => AbzugMap[aznb].Item2 == Abzug.Netto;
+    public bool GetVorherigeAbschlagsrechnungenNetto() => AbzugMap[aznb].VorherigeAbschlagsrechnungTyp == Abzug.Netto;
 
-    public bool GetVorherigeAbschlagszahlungenNetto() => AbzugMap[aznb].Item3 == Abzug.Netto;
+    public bool GetVorherigeAbschlagszahlungenNetto() => AbzugMap[aznb].VorherigeAbschlagszahlung == Abzug.Netto;
 
-    public bool GetSicherheitseinbehaltBrutto() => AbzugMap[aznb].Item1 == Abzug.Brutto;
+    public bool GetSicherheitseinbehaltBrutto() => AbzugMap[aznb].SicherheitseinbehaltTyp == Abzug.Brutto;
 
-    public bool GetVorherigeAbschlagsrechnungenBrutto() => AbzugMap[aznb].Item2 == Abzug.Brutto;
+    public bool GetVorherigeAbschlagsrechnungenBrutto() => AbzugMap[aznb].VorherigeAbschlagsrechnungTyp == Abzug.Brutto;
 
-    public bool GetVorherigeAbschlagszahlungenBrutto() => AbzugMap[aznb].Item3 == Abzug.Brutto;
+    public bool GetVorherigeAbschlagszahlungenBrutto() => AbzugMap[aznb].VorherigeAbschlagszahlung == Abzug.Brutto;
 
     /// <summary>
     /// The line total is taken from zanetto1, not from nettoa.
@@ -869,23 +862,23 @@ public class Invoice
     {
         // The number is written without decimals and arnum is padded to three digits. For example,
         // InvoiceNo 1234 and arnum 2 give "1234-002", and then "AR1234-002".
-        var invoice = $"{InvoiceNo:F0}-{arnum,3:000}";
+        var reference = $"{InvoiceNo:F0}-{arnum,3:000}";
 
         // arnum 0 gives the prefix ER, 1 to 97 give AR, and 98 or more give SR. For example, arnum
         // 99 gives "SR1234-099".
         if (arnum == 0)
         {
-            invoice = $"ER{invoice}";
+            reference = $"ER{reference}";
         }
         else if (arnum < 98)
         {
-            invoice = $"AR{invoice}";
+            reference = $"AR{reference}";
         }
         else
         {
-            invoice = $"SR{invoice}";
+            reference = $"SR{reference}";
         }
-        return invoice;
+        return reference;
     }
 
     public string GetSimpleReference()

@@ -1,8 +1,8 @@
 namespace NorviVia.Common.ERechnung.Abstractions.Schema;
 
 /// <summary>
-/// One invoice line. As with the invoice, XmlSerializer writes only the ...Internal strings for
-/// dates and skips the DateTime and Specified pairs.
+/// One invoice line. Dates come in threes as on the invoice: the ...Internal string, the DateTime
+/// and its Specified flag.
 /// </summary>
 public class InvoiceItem
 {
