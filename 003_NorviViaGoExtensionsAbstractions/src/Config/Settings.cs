@@ -16,7 +16,7 @@ namespace NorviVia.Go.Extensions.Abstractions.Config {
         public bool FoxProFehlerIgnorieren { get; set; }
         /// <summary>
         /// One shared instance read by every caller; assigning a new Settings replaces all options
-        /// at once, including the true defaults below.
+        /// at once, including the true defaults above.
         /// </summary>
         public static Settings Current { get; set; } = new Settings();
     }

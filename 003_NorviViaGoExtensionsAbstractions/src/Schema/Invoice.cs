@@ -1,5 +1,4 @@
 namespace NorviVia.Go.Extensions.Abstractions.Schema {
-    using System.Xml.Serialization;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
     [System.SerializableAttribute()]
