@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading.Tasks;
@@ -41,7 +40,7 @@ namespace NorviVia.Erechnung
         /// deleting it while running does not break logging.
         /// </summary>
         private readonly static string GoExtensionsLogPath = Path.Combine(
-            System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData),
+            Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
             "Example Vendor",
             "Gerüstbau Office 3 - Erweiterungsmodule");
 
@@ -61,10 +60,10 @@ namespace NorviVia.Erechnung
         /// </summary>
         private void Log(string message, Exception error = null)
         {
-            System.Console.WriteLine(message);
+            Console.WriteLine(message);
 
             Directory.CreateDirectory(GoExtensionsLogPath);
-            File.AppendAllText(Path.Combine(GoExtensionsLogPath, LogFile), $"{System.DateTime.Now}: {message}{System.Environment.NewLine}{error}", DefaultFoxProEncoding);
+            File.AppendAllText(Path.Combine(GoExtensionsLogPath, LogFile), $"{DateTime.Now}: {message}{Environment.NewLine}{error}", DefaultFoxProEncoding);
         }
 
         /// <summary>
@@ -86,7 +85,7 @@ namespace NorviVia.Erechnung
                 // instances reuse it.
                 CommunicationService.RunExtensionsService(Log);
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 if (EnterDebuggerOnError)
                 {
@@ -101,7 +100,7 @@ namespace NorviVia.Erechnung
                 UserSettings.SetApplicationSettingsFromIniFile("UserSettings.ini");
                 LogFile = Settings.Current.LogFileName;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 if (EnterDebuggerOnError)
                 {
@@ -117,7 +116,7 @@ namespace NorviVia.Erechnung
         /// chain (indented), then the log path and version. A wrapper that repeats its inner
         /// message shows that message once.
         /// </summary>
-        private void HandleError(string errorMessage, System.Exception error)
+        private void HandleError(string errorMessage, Exception error)
         {
             var message = new StringBuilder();
             message.Append(errorMessage);
@@ -199,7 +198,7 @@ namespace NorviVia.Erechnung
             {
                 return MapiService.SendMapiMail(subject, to);
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 if (EnterDebuggerOnError)
                 {
@@ -226,7 +225,7 @@ namespace NorviVia.Erechnung
                 pdfService.GenerateOnePdf(fileNameZiel, fileNamesQuelle);
                 return true;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 if (EnterDebuggerOnError)
                 {
@@ -249,7 +248,7 @@ namespace NorviVia.Erechnung
                 pdfService.GenerateZugferdPdf(fileName);
                 return true;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 if (EnterDebuggerOnError)
                 {
@@ -263,8 +262,8 @@ namespace NorviVia.Erechnung
         }
 
         /// <summary>
-        /// A type of int.MaxValue means "not set" by the host and is rejected. The three ref
-        /// strings are overwritten with the helper's reply.
+        /// A type of Standard (int.MaxValue) means "not set" by the host and is rejected. The three
+        /// ref strings are overwritten with the helper's reply.
         /// </summary>
         public bool GenerateQrCode(string invoiceXml, QrCodeType type, string fileName, ref string referenz, ref string infoZeile1, ref string infoZeile2)
         {
@@ -274,9 +273,9 @@ namespace NorviVia.Erechnung
             {
                 Log($"QrCodeType {type} wird für FoxProXml-string erstellt.");
 
-                if ((int)type == int.MaxValue)
+                if (type == QrCodeType.Standard)
                 {
-                    throw new System.ArgumentException("QrCodeType muss definiert werden.", nameof(type));
+                    throw new ArgumentException("QrCodeType muss definiert werden.", nameof(type));
                 }
 
                 // Malformed XML arrives as an ArgumentException and is handled by the catch below.
@@ -285,7 +284,7 @@ namespace NorviVia.Erechnung
                 var qrCodeService = new QrCodeService();
                 return qrCodeService.CreateQrCode(invoiceData, type, fileName, ref referenz, ref infoZeile1, ref infoZeile2);
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 if (EnterDebuggerOnError)
                 {
@@ -404,9 +403,9 @@ namespace NorviVia.Erechnung
         }
 
         /// <summary>
-        /// The default int.MaxValue means "not given" and falls back to XRechnung2.
+        /// The default Standard (int.MaxValue) means "not given" and falls back to XRechnung2.
         /// </summary>
-        public bool CreateMetadata(string invoiceXml, MetadataType metadata = (MetadataType)int.MaxValue, bool checkTaxIdFields = true)
+        public bool CreateMetadata(string invoiceXml, MetadataType metadata = MetadataType.Standard, bool checkTaxIdFields = true)
         {
             ResetError();
 
@@ -414,7 +413,7 @@ namespace NorviVia.Erechnung
             {
                 Log($"MetadataType {metadata} wird für FoxProXml-string erstellt.");
 
-                if ((int)metadata == int.MaxValue)
+                if (metadata == MetadataType.Standard)
                 {
                     metadata = MetadataType.XRechnung2;
                 }
@@ -429,7 +428,7 @@ namespace NorviVia.Erechnung
 
                 return true;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 if (EnterDebuggerOnError)
                 {
@@ -463,7 +462,7 @@ namespace NorviVia.Erechnung
                     }
                 });
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 if (EnterDebuggerOnError)
                 {
@@ -500,7 +499,7 @@ namespace NorviVia.Erechnung
                 Log("Anhänge wurden hinzugefügt.");
                 return true;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 if (EnterDebuggerOnError)
                 {

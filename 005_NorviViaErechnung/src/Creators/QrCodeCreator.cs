@@ -42,7 +42,7 @@ namespace NorviVia.Erechnung.Creators
                 // Only whole chunks are produced; a trailing remainder shorter than chunkSize is
                 // dropped, e.g. length 12 with size 5 gives two chunks.
                 return Enumerable.Range(0, str.Length / chunkSize)
-                    .Select(bl => str.Substring(bl * chunkSize, chunkSize));
+                    .Select(chunkIndex => str.Substring(chunkIndex * chunkSize, chunkSize));
             }
 
             // Only the first bank account and first invoice are used; missing ones raise
@@ -80,15 +80,15 @@ namespace NorviVia.Erechnung.Creators
             }
 
             // Zusätzlich noch das Regex abfix raus schneiden
-            var reg = Regex.Match(rechnung.bankrefnr, @"\>(.*?)\+");
-            // Falls es kein Treffer gibt, wird nichts an das Swissricoce übergeben
-            var swissRicoce = reg.Success ? reg.Result("$1") : string.Empty;
+            var referenceMatch = Regex.Match(rechnung.bankrefnr, @"\>(.*?)\+");
+            // Falls es kein Treffer gibt, wird nichts an die QR-Referenz übergeben
+            var qrReference = referenceMatch.Success ? referenceMatch.Result("$1") : string.Empty;
 
             // The reference is the text between '>' and the first '+' in bankrefnr; without a
             // match an empty string is passed.
             var swissReference = new PayloadGenerator.SwissQrCode.Reference(
                 PayloadGenerator.SwissQrCode.Reference.ReferenceType.QRR,
-                swissRicoce,
+                qrReference,
                 PayloadGenerator.SwissQrCode.Reference.ReferenceTextType.QrReference);
 
             var creditor = PayloadGenerator.SwissQrCode.Contact.WithCombinedAddress(
@@ -113,11 +113,11 @@ namespace NorviVia.Erechnung.Creators
                 rechnung.GrossTotalBookingValue);
 
             // Output parameters hand the display texts back to the caller for the printed bill.
-            referenz = swissRicoce;
-            if (swissRicoce.IsNotNullOrEmpty())
+            referenz = qrReference;
+            if (qrReference.IsNotNullOrEmpty())
             {
                 // Darstellung erstelle für die Qrcode Referenz
-                referenz = Split($"   {swissRicoce}", 5).Aggregate(" ").Trim(); // Leerzeichen am Anfang sind wichtig, da sonst nur 4 Zeichen je String vorhanden sind
+                referenz = Split($"   {qrReference}", 5).Aggregate(" ").Trim(); // Leerzeichen am Anfang sind wichtig, da sonst nur 4 Zeichen je String vorhanden sind
             }
 
             // Als Info die Rechnung ausgeben

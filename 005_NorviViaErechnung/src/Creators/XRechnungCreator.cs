@@ -238,14 +238,14 @@ namespace NorviVia.Erechnung.Creators
 					0);
 
 				// Wichtig: Die Summenfelder müssen mit Werten gefüllt werden!
-				descriptor.SetTotals(new decimal?(invoice.NetTotalBookingValue),
-					new decimal?(allowanceAmount),
-					new decimal?(chargeAmount),
-					new decimal?(invoice.NetTotalBookingValue),
-					new decimal?(invoice.VatTotalBookingValue),
-					new decimal?(invoice.GrossTotalBookingValue),
-					new decimal?(0),
-					new decimal?(invoice.GrossTotalBookingValue));
+				descriptor.SetTotals(invoice.NetTotalBookingValue,
+					allowanceAmount,
+					chargeAmount,
+					invoice.NetTotalBookingValue,
+					invoice.VatTotalBookingValue,
+					invoice.GrossTotalBookingValue,
+					0,
+					invoice.GrossTotalBookingValue);
 			}
 			else
 			{
@@ -313,29 +313,27 @@ namespace NorviVia.Erechnung.Creators
 				// Wenn diese beiden Zeilen nicht gesetzt werden, fehlt die Steuer-Info für den Gesamtbetrag!
 				descriptor.AddApplicableTradeTax(invoice.TaxBasisAmount, invoice.VatPercentage, invoice.TaxType, invoice.TaxCategory, 0);
 
-				// The name suggests a basis amount, but the value holds the invoice's total tax
-				// amount.
-				var allowanceVatBasisAmount = invoice.TaxTotalAmount;
+				var taxTotalAmount = invoice.TaxTotalAmount;
 
 				// Worked example: TaxBasisAmount 100 plus tax 19 gives 119 gross. With 50 prepaid,
 				// payableAmount is 69.
-				var lumpSumAmount   = invoice.TaxBasisAmount + allowanceVatBasisAmount;      // Bruttosumme
+				var lumpSumAmount   = invoice.TaxBasisAmount + taxTotalAmount;      // Bruttosumme
 				var payableAmount   = lumpSumAmount - invoice.TotalPrepaidAmount;            // zu zahlender Betrag durch Vorauszahlungen
-				// allowanceVatBasisAmount equals TaxTotalAmount, so duePayable is always 0 and the
+				// taxTotalAmount equals invoice.TaxTotalAmount, so duePayable is always 0 and the
 				// due amount equals payableAmount.
-				var duePayable      = invoice.TaxTotalAmount - allowanceVatBasisAmount;
+				var duePayable      = invoice.TaxTotalAmount - taxTotalAmount;
 
 				// Wichtig: Die Summenfelder müssen mit Werten gefüllt werden!
 				// https://github.com/stephanstapel/ZUGFeRD-csharp/blob/main/s2industries.ZUGFeRD/InvoiceDescriptor22.cs
-				descriptor.SetTotals(new decimal?(invoice.LineTotalAmount),
-					new decimal?(chargeAmount),
-					new decimal?(allowanceAmount),
-					new decimal?(invoice.TaxBasisAmount),
-					new decimal?(allowanceVatBasisAmount),
-					new decimal?(lumpSumAmount),
-					new decimal?(invoice.TotalPrepaidAmount),
-					new decimal?(payableAmount + duePayable),
-					new decimal?(duePayable));
+				descriptor.SetTotals(invoice.LineTotalAmount,
+					chargeAmount,
+					allowanceAmount,
+					invoice.TaxBasisAmount,
+					taxTotalAmount,
+					lumpSumAmount,
+					invoice.TotalPrepaidAmount,
+					payableAmount + duePayable,
+					duePayable);
 			}
 
 			return descriptor;
@@ -454,13 +452,13 @@ namespace NorviVia.Erechnung.Creators
 				XmlElement root = doc.DocumentElement;
 				// SelectSingleNode returns only the first ApplicableTradeTax, so with several tax
 				// rates only the first CalculatedAmount is overwritten.
-				XmlNode correctCalculatedAmount = root?.SelectSingleNode("rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax/ram:CalculatedAmount", nsmgr);
-				XmlNode amountToAddToCalculatedAmount = root?.SelectSingleNode("rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:SpecifiedTradeSettlementHeaderMonetarySummation/ram:TaxTotalAmount", nsmgr);
+				XmlNode calculatedAmountNode = root?.SelectSingleNode("rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax/ram:CalculatedAmount", nsmgr);
+				XmlNode taxTotalAmountNode = root?.SelectSingleNode("rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:SpecifiedTradeSettlementHeaderMonetarySummation/ram:TaxTotalAmount", nsmgr);
 
-				if (correctCalculatedAmount?.InnerText != null && amountToAddToCalculatedAmount?.InnerText != null)
+				if (calculatedAmountNode?.InnerText != null && taxTotalAmountNode?.InnerText != null)
 				{
 					// The first tax entry's calculated amount is replaced by the header tax total.
-					correctCalculatedAmount.InnerText = amountToAddToCalculatedAmount?.InnerText;
+					calculatedAmountNode.InnerText = taxTotalAmountNode?.InnerText;
 				}
 			}
 			catch (Exception)

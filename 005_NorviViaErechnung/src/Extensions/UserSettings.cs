@@ -56,7 +56,7 @@ namespace NorviVia.Erechnung.Extensions
             var iniFileData = File.ReadAllLines(fileNamePfad)
                 .Where(line => line.Contains("="))
                 .Select(line => line.Split(new[] { '=' }, 2))
-                .GroupBy(single => single[0])
+                .GroupBy(keyValue => keyValue[0])
                 .ToDictionary(group => group.Key, group => group.Last()[1]);
 
             // Einträge prüfen

@@ -3,7 +3,6 @@ namespace NorviVia.Erechnung.Interfaces
     using System.Runtime.InteropServices;
     using NorviVia.Common.ERechnung.Abstractions;
     using NorviVia.Common.ERechnung.Abstractions.Schema;
-    using NorviVia.Erechnung.Models;
     using DocumentMetadata = NorviVia.Erechnung.Models.DocumentMetadata;
 
     /// <summary>

@@ -43,11 +43,11 @@ namespace NorviVia.Erechnung.Serializer
 
         private static EInvoiceData DeserializeFoxProXmlFile(string invoiceFileName)
         {
-            var s = new XmlSerializer(typeof(FoxProData));
-            using (Stream reader = new FileStream(invoiceFileName, FileMode.Open))
+            var serializer = new XmlSerializer(typeof(FoxProData));
+            using (Stream stream = new FileStream(invoiceFileName, FileMode.Open))
             {
-                var invoice = (FoxProData)s.Deserialize(reader);
-                return DataMapper.Map(invoice);
+                var foxProData = (FoxProData)serializer.Deserialize(stream);
+                return DataMapper.Map(foxProData);
             }
         }
     }

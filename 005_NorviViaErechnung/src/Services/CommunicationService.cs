@@ -56,8 +56,7 @@ namespace NorviVia.Erechnung.Services
             var req = (HttpWebRequest)WebRequest.Create($"http://localhost:{_usedPort}/{urlPath}");
             req.Method = "POST";
             req.ContentType = "application/json";
-            var postData = payloadString;
-            var data = Encoding.UTF8.GetBytes(postData);
+            var data = Encoding.UTF8.GetBytes(payloadString);
             // The body is UTF-8 JSON, and its length is set before the stream is opened.
             req.ContentLength = data.Length;
             using (Stream stream = req.GetRequestStream())

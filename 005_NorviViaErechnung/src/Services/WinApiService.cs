@@ -39,7 +39,7 @@ namespace NorviVia.Erechnung.Services
         /// </summary>
         public static IntPtr GetSubWindowHandleByClassName(IntPtr parentHandle, string className)
         {
-            var treeHwnd = IntPtr.Zero;
+            var foundHwnd = IntPtr.Zero;
             EnumChildWindows(parentHandle, delegate (IntPtr hWnd, IntPtr lParam)
             {
                 var classText = new StringBuilder(256);
@@ -51,13 +51,13 @@ namespace NorviVia.Erechnung.Services
                     return true;
                 }
 
-                treeHwnd = hWnd;
+                foundHwnd = hWnd;
 
                 // stop enum
                 return false;
             }, IntPtr.Zero);
 
-            return treeHwnd;
+            return foundHwnd;
         }
     }
 }
