@@ -37,11 +37,10 @@ namespace NorviVia.Common.ERechnung
             var taxType = _taxInfoDetector.TaxType(invoice);
             var taxCategory = _taxInfoDetector.TaxCategory(invoice);
 
-            // 2.1
-            var nachlass = invoice.zadm1;
+            var nachlass1 = invoice.zadm1;
             // A non-zero amount needs a text; when the logger does not throw, the method stops
             // and returns the sums of what it has already added to the descriptor.
-            if (Math.Abs(nachlass) != default
+            if (Math.Abs(nachlass1) != default
                 && invoice.zatext1.IsNullOrEmpty())
             {
                 _logger.LogError("Es muss ein Text für den ersten Nachlass erfasst werden.");
@@ -51,7 +50,7 @@ namespace NorviVia.Common.ERechnung
             // Negative amounts are allowances, positive amounts charges, and zero adds nothing;
             // the descriptor always receives the absolute value, e.g. -50 becomes an allowance of
             // 50.
-            switch (nachlass)
+            switch (nachlass1)
             {
                 case var amount when amount < 0:
                     totalDiscount += Math.Abs(amount);
@@ -63,7 +62,6 @@ namespace NorviVia.Common.ERechnung
                     break;
             }
 
-            // 2.2
             var nachlass2 = invoice.zadm2;
             if (Math.Abs(nachlass2) != default
                 && invoice.zatext2.IsNullOrEmpty())
