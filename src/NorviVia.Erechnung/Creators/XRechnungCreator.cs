@@ -317,7 +317,7 @@ namespace NorviVia.Erechnung.Creators
 
 				// Worked example: TaxBasisAmount 100 plus tax 19 gives 119 gross. With 50 prepaid,
 				// payableAmount is 69.
-				var lumpSumAmount   = invoice.TaxBasisAmount + taxTotalAmount;      // Bruttosumme
+				var lumpSumAmount   = invoice.TaxBasisAmount + taxTotalAmount;               // Bruttosumme
 				var payableAmount   = lumpSumAmount - invoice.TotalPrepaidAmount;            // zu zahlender Betrag durch Vorauszahlungen
 				// taxTotalAmount equals invoice.TaxTotalAmount, so duePayable is always 0 and the
 				// due amount equals payableAmount.
